@@ -1,0 +1,39 @@
+using System.Xml.Serialization;
+
+namespace Com.HP.HPXML.DD.LEDMObjects.IOMgmt
+{
+	using System;
+
+	[Serializable]
+	[XmlType(Namespace="http://www.hp.com/schemas/imaging/con/ledm/iomgmtcap/2009/07/21")]
+	[XmlRoot(Namespace="http://www.hp.com/schemas/imaging/con/ledm/iomgmtcap/2009/07/21", IsNullable=false)]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class WifiCapabilities {
+		
+		private EnableDisable wpsSupportField;
+		
+		private bool wpsSupportFieldSpecified;
+
+		[XmlElement(Namespace="http://www.hp.com/schemas/imaging/con/wifi/2009/06/26")]
+		public EnableDisable WpsSupport {
+			get {
+				return this.wpsSupportField;
+			}
+			set {
+				this.wpsSupportField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool WpsSupportSpecified {
+			get {
+				return this.wpsSupportFieldSpecified;
+			}
+			set {
+				this.wpsSupportFieldSpecified = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using System.Xml.Serialization;
+using Com.HP.HPXML.DD.DDWifi;
+
+namespace Com.HP.HPXML.DD.LEDMObjects.IOMgmt
+{
+	using System;
+
+	[Serializable]
+	[XmlType(Namespace="http://www.hp.com/schemas/imaging/con/ledm/iomgmtcap/2009/07/21")]
+	[XmlRoot(Namespace="http://www.hp.com/schemas/imaging/con/ledm/iomgmtcap/2009/07/21", IsNullable=false)]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class WpsStatusSupport {
+		
+		private WpsStatus[] wpsStatusField;
+		
+		private access accessField;
+		
+		private bool accessFieldSpecified;
+
+		[XmlElement("WpsStatus", Namespace="http://www.hp.com/schemas/imaging/con/wifi/2009/06/26")]
+		public WpsStatus[] WpsStatus {
+			get {
+				return this.wpsStatusField;
+			}
+			set {
+				this.wpsStatusField = value;
+			}
+		}
+
+		[XmlAttribute]
+		public access access {
+			get {
+				return this.accessField;
+			}
+			set {
+				this.accessField = value;
+			}
+		}
+
+		[XmlIgnore]
+		public bool accessSpecified {
+			get {
+				return this.accessFieldSpecified;
+			}
+			set {
+				this.accessFieldSpecified = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,53 @@
+namespace Com.HP.HPXML.DD.LEDMObjects.ProductStatus
+{
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    [GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+    [System.SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlRootAttribute(Namespace="http://www.hp.com/schemas/imaging/con/ledm/productstatuscap/2007/10/31", IsNullable=false)]
+    [XmlTypeAttribute(Namespace="http://www.hp.com/schemas/imaging/con/ledm/productstatuscap/2007/10/31")]
+    public class AlertDetailsMediaTypeSupport {
+        
+        private AlertDetailsMediaType[] alertDetailsMediaTypeField;
+        
+        private access accessField;
+        
+        private bool accessFieldSpecified;
+        
+        [XmlElementAttribute("AlertDetailsMediaType", Namespace="http://www.hp.com/schemas/imaging/con/ledm/alertdetails/2007/10/31")]
+        public AlertDetailsMediaType[] AlertDetailsMediaType {
+            get {
+                return this.alertDetailsMediaTypeField;
+            }
+            set {
+                this.alertDetailsMediaTypeField = value;
+            }
+        }
+        
+        [XmlAttributeAttribute()]
+        public access access {
+            get {
+                return this.accessField;
+            }
+            set {
+                this.accessField = value;
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool accessSpecified {
+            get {
+                return this.accessFieldSpecified;
+            }
+            set {
+                this.accessFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Toolkit.FaxUtilities
+{
+	/// <summary>
+	/// Notifies that a fax has been uploaded.
+	/// </summary>
+	public delegate void FaxUploadedEventHandler(object sender, FaxUploadedEventArgs e);
+}

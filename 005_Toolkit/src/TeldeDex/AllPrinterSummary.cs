@@ -668,7 +668,7 @@ namespace Toolkit.TeldeDex
 			} 
 			catch (Exception ex) 
 			{
-				ErrorLog.WriteLine("FrameworkUI_ErrorVer", "AllPrinterSummary Thread Exception", ex.Message + "\r\n\r\nStack trace:\r\n" + ex.StackTrace);
+				ErrorLog.WriteEvent("FrameworkUI_ErrorVer", "AllPrinterSummary Thread Exception", ex.Message + "\r\n\r\nStack trace:\r\n" + ex.StackTrace);
 			}
 		}
 

@@ -86,7 +86,7 @@ namespace Toolkit.TeldeDex
 			}
 			catch (Exception ex)
 			{
-				ErrorLog.WriteLine("FrameworkUI_ErrorVer", "Animation CreatePage Exception", ex.Message + "\r\n\r\nStack trace:\r\n" + ex.StackTrace);
+				ErrorLog.WriteEvent("FrameworkUI_ErrorVer", "Animation CreatePage Exception", ex.Message + "\r\n\r\nStack trace:\r\n" + ex.StackTrace);
 			}
 
 			// The header is added after the link rows. Its docking position depends on its place

@@ -15,11 +15,25 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         }
 
         /// <summary>
+        /// The client access data and its network interface, where the subscription has them.
+        /// </summary>
+        private Eventing.ClientAccessData Access
+        {
+            get { return _eventSubscriptionObj != null ? _eventSubscriptionObj.Item as Eventing.ClientAccessData : null; }
+        }
+
+        private Eventing.NetworkInterface Network
+        {
+            get { return Access != null ? Access.Item as Eventing.NetworkInterface : null; }
+        }
+
+        /// <summary>
         /// Protocol type
         /// </summary>
         /// <example>ProtocolType = Https</example>
         public ProtocolType ProtocolType
         {
+            get { return Access != null ? Access.ProtocolType : default(ProtocolType); }
             set
             {
                 // A null tree makes every setter a silent no-op instead of an error.
@@ -55,6 +69,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string ClientPort
         {
+            get { return Network != null ? Network.ClientPort : null; }
             set
             {
                 // Null values are ignored, so a field cannot be cleared by assigning null.
@@ -81,6 +96,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string ClientRelativeUrl
         {
+            get { return Network != null ? Network.ClientRelativeURL : null; }
             set
             {
                 if (_eventSubscriptionObj != null && value != null)
@@ -106,6 +122,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string Hostname
         {
+            get { return Network != null && Network.ItemElementName == ItemChoiceType.Hostname ? Network.Item : null; }
             set
             {
                 if (_eventSubscriptionObj != null && value != null)
@@ -132,6 +149,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string IpAddress
         {
+            get { return Network != null && Network.ItemElementName == ItemChoiceType.IPAddress ? Network.Item : null; }
             set
             {
                 if (_eventSubscriptionObj != null && value != null)
@@ -158,6 +176,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string UsbInterface
         {
+            get { return Access != null ? Access.Item as string : null; }
             set
             {
                 if (_eventSubscriptionObj != null && value != null)
@@ -174,6 +193,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 
         public string RetryDuration
         {
+            get { return _eventSubscriptionObj != null ? _eventSubscriptionObj.RetryDurationInSeconds : null; }
             set
             {
                 if (_eventSubscriptionObj != null && value != null)

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Collections;
-using HP.HPTools;
 
 namespace Com.HP.HPXML.DD.LEDMObjects
 {
@@ -45,6 +44,16 @@ namespace Com.HP.HPXML.DD.LEDMObjects
             // has to come after it.
             DeserializeXmlIntoObject(treeData, typeof(DiscoveryTree));
             _discoveryTree = ((DiscoveryTree) this.XmlTreeObject);
+            // A device that lists no trees or no interfaces leaves the array null; the lookups
+            // below then find nothing instead of throwing.
+            if (_discoveryTree.SupportedTree == null)
+            {
+                _discoveryTree.SupportedTree = new SupportedTree[0];
+            }
+            if (_discoveryTree.SupportedIfc == null)
+            {
+                _discoveryTree.SupportedIfc = new SupportedIfc[0];
+            }
             Supported = true;
 		}
 		
@@ -70,8 +79,6 @@ namespace Com.HP.HPXML.DD.LEDMObjects
             if (_discoveryTree != null)
             {
                 Com.HP.HPXML.DD.LEDMObjects.SupportedTree[] supportedTree = _discoveryTree.SupportedTree;
-                // Throws NullReferenceException if the device lists no SupportedTree elements,
-                // because the array is then null instead of empty.
                 for (int i = 0; i < supportedTree.Length; i++)
                 {
                     String val = supportedTree[i].ResourceType;
@@ -105,8 +112,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 				throw new System.InvalidOperationException("type parameter cannot be null");
 			}
 			
-            // Unlike DoesTreeExist, there is no null check on _discoveryTree here. A null tree or
-            // a null SupportedIfc array throws NullReferenceException.
+            // Unlike DoesTreeExist, there is no null check on _discoveryTree here.
             SupportedIfc[] supportedIfcs = _discoveryTree.SupportedIfc;
             for (int i = 0; i < supportedIfcs.Length; i++)
             {
@@ -395,8 +401,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 				if (_discoveryTree != null)
 				{
 					System.Collections.ArrayList names = new System.Collections.ArrayList();
-                    // Throws NullReferenceException if SupportedTree is null. Names keep the
-                    // device's order, duplicates included.
+                    // Names keep the device's order, duplicates included.
                     foreach (SupportedTree t in _discoveryTree.SupportedTree)
 					{
 						names.Add(t.ResourceType);

@@ -122,6 +122,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// <example>ProtocolType = Https</example>
         public ProtocolType ProtocolType
         {
+            get { return _eventSubscriptionObj.ProtocolType; }
             set 
             {
                 _eventSubscriptionObj.ProtocolType = value;
@@ -145,6 +146,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string ClientPort
         {
+            get { return _eventSubscriptionObj.ClientPort; }
             set
             {
                 _eventSubscriptionObj.ClientPort = value;
@@ -156,6 +158,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string ClientRelativeUrl
         {
+            get { return _eventSubscriptionObj.ClientRelativeUrl; }
             set
             {
                 _eventSubscriptionObj.ClientRelativeUrl = value;
@@ -178,6 +181,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string IpAddress
         {
+            get { return _eventSubscriptionObj.IpAddress; }
             set
             {
                 _eventSubscriptionObj.IpAddress = value;
@@ -189,6 +193,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// </summary>
         public string UsbInterface
         {
+            get { return _eventSubscriptionObj.UsbInterface; }
             set
             {
                 _eventSubscriptionObj.UsbInterface = value;
@@ -197,6 +202,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 
         public string RetryDuration
         {
+            get { return _eventSubscriptionObj.RetryDuration; }
             set
             {
                 _eventSubscriptionObj.RetryDuration = value;

@@ -88,7 +88,13 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 		/// </summary>
 		public LedmManifestHelper.ManifestDetails GetWifiActiveProfileManifestDetails()
 		{
-			return GetManifestDetails(new String[] {"Adapters", "WifiAdapter", "Profiles", "ActiveProfile"});
+			LedmManifestHelper.ManifestDetails details = GetManifestDetails(new String[] {"Adapters", "WifiAdapter", "Profiles", "ActiveProfile"});
+			// The active profile resource holds a Profile document.
+			if (details != null)
+			{
+				details.RootElementType = typeof(IOMgmt.Profile);
+			}
+			return details;
 		}
 
 		/// <summary>

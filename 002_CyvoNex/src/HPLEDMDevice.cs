@@ -640,6 +640,9 @@ namespace CyvoNex
 
                 bool subscribed = false;
 
+                if (!_discoveryTreeRetrieved)
+                    GetDiscoveryTree();
+
                 try
                 {
                     string fileName = "CyvoNex";
@@ -699,7 +702,7 @@ namespace CyvoNex
                     // Create a remoted class instance in the allocated appdomain
                     // for polling of the PJL events via the microusb port
                     //
-                    InterruptEventPoller remoteEventPoller = (InterruptEventPoller)_usbInterruptDomain.CreateInstanceAndUnwrap(Assembly.GetEntryAssembly().FullName,
+                    InterruptEventPoller remoteEventPoller = (InterruptEventPoller)_usbInterruptDomain.CreateInstanceAndUnwrap(typeof(InterruptEventPoller).Assembly.FullName,
                         typeof(InterruptEventPoller).FullName,
                         false,
                         0,
@@ -970,7 +973,7 @@ namespace CyvoNex
                         {
                             if (response.ResponseBuffer != null)
                             {
-                                hpLedmEventSubscription eventSubscriptionXml = new hpLedmEventSubscription(response.ResponseBuffer, _discoveryTree);
+                                hpLedmEventSubscribe eventSubscriptionXml = new hpLedmEventSubscribe(response.ResponseBuffer, _discoveryTree);
 
                                 //
                                 // Pull some data from the retrieved SubscriptionDetails object
@@ -1012,7 +1015,7 @@ namespace CyvoNex
                                                 // The host part is a placeholder that is never
                                                 // contacted. Only the path is used later, by
                                                 // RemoveEventSubscription and by the check above.
-                                                _ledmSubscriptionURL = "http://FF0401/" + _discoveryTree.GetTreeUri("hpLedmSubscriptionList") + "/" + eventSubscription.SubscriptionId;
+                                                _ledmSubscriptionURL = "http://FF0401" + _discoveryTree.GetTreeUri("hpLedmSubscriptionList") + "/" + eventSubscription.SubscriptionId;
 
                                                 return true;
                                             }
@@ -1051,7 +1054,7 @@ namespace CyvoNex
                         {
                             if (response.ResponseBuffer != null)
                             {
-                                hpLedmEventSubscription eventSubscriptionXml = new hpLedmEventSubscription(response.ResponseBuffer, _discoveryTree);
+                                hpLedmEventSubscribe eventSubscriptionXml = new hpLedmEventSubscribe(response.ResponseBuffer, _discoveryTree);
 
                                 //
                                 // Pull some data from the retrieved SubscriptionDetails object
@@ -1101,7 +1104,7 @@ namespace CyvoNex
                                                 // subscription's callback details, not from the
                                                 // printer. Only the path part matters, because only
                                                 // the path is used afterwards.
-                                                _ledmSubscriptionURL = "http://" + ipAddress + ":" + port + "/" + _discoveryTree.GetTreeUri("hpLedmSubscriptionList") + "/" + eventSubscription.SubscriptionId;
+                                                _ledmSubscriptionURL = "http://" + ipAddress + ":" + port + _discoveryTree.GetTreeUri("hpLedmSubscriptionList") + "/" + eventSubscription.SubscriptionId;
 
                                                 return true;
                                             }
@@ -1202,6 +1205,9 @@ namespace CyvoNex
             {
                 get
                 {
+                    if (!_discoveryTreeRetrieved)
+                        GetDiscoveryTree();
+
                     DeviceRequest request = new DeviceRequest("/EventMgmt/EventCapabilities.xml", null, null);
                     DeviceResponse response = GetRequest(request);
 

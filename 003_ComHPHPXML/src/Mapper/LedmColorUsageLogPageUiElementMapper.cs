@@ -40,11 +40,10 @@ namespace Com.HP.HPXML.Mapper
             // All three trees are fetched in one call; each gets its own result code.
             xmlObjManager.GetMultipleTreeObjects(requestList, out resultsTable, out resultCodesTable);
 
-            // A tree with no entry in resultCodesTable makes this unboxing throw before any result
-            // code is checked.
-            int productLogsDynResultCode = (int)resultCodesTable["hpLedmProductLogsDyn"];
-            int productLogsCapResultCode = (int)resultCodesTable["hpLedmProductLogsCap"];
-            int productConfigDynResultCode = (int)resultCodesTable["hpLedmProductConfigDyn"];
+            // A tree the device does not list has no entry in resultCodesTable; it counts as 404.
+            int productLogsDynResultCode = (int)(resultCodesTable["hpLedmProductLogsDyn"] ?? 404);
+            int productLogsCapResultCode = (int)(resultCodesTable["hpLedmProductLogsCap"] ?? 404);
+            int productConfigDynResultCode = (int)(resultCodesTable["hpLedmProductConfigDyn"] ?? 404);
 
             // Any code other than 200 aborts construction, so every property can rely on the three
             // fields being set.

@@ -381,7 +381,7 @@ namespace Com.HP.HPXML.Mapper
         }
 
         /// <summary>
-        /// Always returns exactly one entry, however many error codes the alert holds.
+        /// Always returns exactly one entry, holding all the alert's error codes joined by ", ".
         /// </summary>
         private AlertTableData.UiAlertsDetails[] getErrorCodeAlerts(DD.LEDMObjects.ProductStatus.Alert alertEntry)
         {
@@ -391,7 +391,7 @@ namespace Com.HP.HPXML.Mapper
             {
                 AlertTableData.UiAlertsDetails uiAlertDetails = new AlertTableData.UiAlertsDetails();
                 uiAlertDetails._alertDetailsCategory = UiElementMapper.UiAlertDetailsCategory.ErrorCode;
-                uiAlertDetails._alertDetailsData = alertEntry.AlertDetails.AlertDetailsErrorCode.ToString();
+                uiAlertDetails._alertDetailsData = string.Join(", ", alertEntry.AlertDetails.AlertDetailsErrorCode);
                 uiErrorCodeAlerts[j] = uiAlertDetails;
             }
             return uiErrorCodeAlerts;
@@ -425,7 +425,7 @@ namespace Com.HP.HPXML.Mapper
                 jamAlertCount++;
                 uiJamLocAlertDetails = new AlertTableData.UiAlertsDetails();
                 uiJamLocAlertDetails._alertDetailsCategory = UiElementMapper.UiAlertDetailsCategory.JamLoc;
-                uiJamLocAlertDetails._alertDetailsData = alertEntry.AlertDetails.AlertDetailsJamLocation;
+                uiJamLocAlertDetails._alertDetailsData = getJamLocation(alertEntry.AlertDetails.AlertDetailsJamLocation);
             }
             if (alertEntry.AlertDetails.AlertDetailsJamClearAccessLocationSpecified)
             {
@@ -439,7 +439,7 @@ namespace Com.HP.HPXML.Mapper
                 jamAlertCount++;
                 uiUserActionDetails = new AlertTableData.UiAlertsDetails();
                 uiUserActionDetails._alertDetailsCategory = UiElementMapper.UiAlertDetailsCategory.UserAction;
-                uiUserActionDetails._alertDetailsData = alertEntry.AlertDetails.AlertDetailsUserAction;
+                uiUserActionDetails._alertDetailsData = getUserAction(alertEntry.AlertDetails.AlertDetailsUserAction);
             }
             // Entries are filled in the same order they were counted, so every slot from 0 to
             // jamAlertCount - 1 is assigned.
@@ -523,14 +523,14 @@ namespace Com.HP.HPXML.Mapper
         }
 
         /// <summary>
-        /// Always returns a single entry holding the user action as reported.
+        /// Always returns a single entry holding the user action as a UI value.
         /// </summary>
         private AlertTableData.UiAlertsDetails[] getUserActionAlertDetails(DD.LEDMObjects.ProductStatus.Alert alertEntry)
         {
             AlertTableData.UiAlertsDetails[] uiUserActionAlerts = new AlertTableData.UiAlertsDetails[1];
             AlertTableData.UiAlertsDetails uiAlertDetails = new AlertTableData.UiAlertsDetails();
             uiAlertDetails._alertDetailsCategory = UiElementMapper.UiAlertDetailsCategory.UserAction;
-            uiAlertDetails._alertDetailsData = alertEntry.AlertDetails.AlertDetailsUserAction;
+            uiAlertDetails._alertDetailsData = getUserAction(alertEntry.AlertDetails.AlertDetailsUserAction);
             uiUserActionAlerts[0] = uiAlertDetails;
 
             return uiUserActionAlerts;
@@ -679,7 +679,7 @@ namespace Com.HP.HPXML.Mapper
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsDoorCoverLocation.Bottom_Right: doorCoverLoc = UiElementMapper.UiDoorCoverLocation.Bottom_Right;
                     break;
-                default: doorCoverLoc = UiElementMapper.UiDoorCoverLocation.Left;
+                default: doorCoverLoc = UiElementMapper.UiDoorCoverLocation.Unknown;
                     break;
             }
             return doorCoverLoc;
@@ -719,13 +719,13 @@ namespace Com.HP.HPXML.Mapper
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray3: uiInputBin = UiElementMapper.UiInputBin.Tray3;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray4: uiInputBin = UiElementMapper.UiInputBin.Tray5;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray4: uiInputBin = UiElementMapper.UiInputBin.Tray4;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray5: uiInputBin = UiElementMapper.UiInputBin.Tray6;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray5: uiInputBin = UiElementMapper.UiInputBin.Tray5;
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray2: uiInputBin = UiElementMapper.UiInputBin.Tray2;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray6: uiInputBin = UiElementMapper.UiInputBin.Tray4;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray6: uiInputBin = UiElementMapper.UiInputBin.Tray6;
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsInputBin.Tray7: uiInputBin = UiElementMapper.UiInputBin.Tray7;
                     break;
@@ -742,7 +742,7 @@ namespace Com.HP.HPXML.Mapper
             {
                 case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A3: uiMediaSize = UiElementMapper.UiMediaSize.A3;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A4: uiMediaSize = UiElementMapper.UiMediaSize.Letter;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A4: uiMediaSize = UiElementMapper.UiMediaSize.A4;
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.B4: uiMediaSize = UiElementMapper.UiMediaSize.B4;
                     break;
@@ -754,55 +754,55 @@ namespace Com.HP.HPXML.Mapper
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Executive: uiMediaSize = UiElementMapper.UiMediaSize.Executive;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A5_Landscape: uiMediaSize = UiElementMapper.UiMediaSize.Statement;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A5_Landscape: uiMediaSize = UiElementMapper.UiMediaSize.A5Landscape;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A6: uiMediaSize = UiElementMapper.UiMediaSize.ISOB6;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A6: uiMediaSize = UiElementMapper.UiMediaSize.A6;
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.JIS_B6: uiMediaSize = UiElementMapper.UiMediaSize.JISB6;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Letter: uiMediaSize = UiElementMapper.UiMediaSize.Legal;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Letter: uiMediaSize = UiElementMapper.UiMediaSize.Letter;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Legal: uiMediaSize = UiElementMapper.UiMediaSize.Legal14;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Legal: uiMediaSize = UiElementMapper.UiMediaSize.Legal;
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Envl_Monarch: uiMediaSize = UiElementMapper.UiMediaSize.MonarchEnvelope;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Europe_B5_Envelope: uiMediaSize = UiElementMapper.UiMediaSize.JapanesePostcard;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Europe_B5_Envelope: uiMediaSize = UiElementMapper.UiMediaSize.ISOB5Envelope;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Other_Mixed: uiMediaSize = UiElementMapper.UiMediaSize.PRC8Envelope;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Other_Mixed: uiMediaSize = UiElementMapper.UiMediaSize.Other;
                     break;
                 case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Envelope_10: uiMediaSize = UiElementMapper.UiMediaSize.Env10Envelope;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Envelope_C5: uiMediaSize = UiElementMapper.UiMediaSize.Env9Envelope;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Envelope_C5: uiMediaSize = UiElementMapper.UiMediaSize.C5Envelope;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A5: uiMediaSize = UiElementMapper.UiMediaSize.ISOB5Envelope;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A5: uiMediaSize = UiElementMapper.UiMediaSize.A5;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Super_A3: uiMediaSize = UiElementMapper.UiMediaSize.A2;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Super_A3: uiMediaSize = UiElementMapper.UiMediaSize.SuperA3;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A4_Plus: uiMediaSize = UiElementMapper.UiMediaSize.Invitation;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A4_Plus: uiMediaSize = UiElementMapper.UiMediaSize.A4Plus;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Japanese_You4_Envelope: uiMediaSize = UiElementMapper.UiMediaSize.Other;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Japanese_You4_Envelope: uiMediaSize = UiElementMapper.UiMediaSize.You4Envelope;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A4_Small: uiMediaSize = UiElementMapper.UiMediaSize.InviteEnvelope;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A4_Small: uiMediaSize = UiElementMapper.UiMediaSize.A4Small;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Tabloid: uiMediaSize = UiElementMapper.UiMediaSize.DoublePostCard;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Tabloid: uiMediaSize = UiElementMapper.UiMediaSize.Tabloid;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.B4_JIS: uiMediaSize = UiElementMapper.UiMediaSize.Letter11x15in;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.B4_JIS: uiMediaSize = UiElementMapper.UiMediaSize.JISB4;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_A: uiMediaSize = UiElementMapper.UiMediaSize.Letter9x11in;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_A: uiMediaSize = UiElementMapper.UiMediaSize.Letter9x12in;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_B: uiMediaSize = UiElementMapper.UiMediaSize.Letter9x12in;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_B: uiMediaSize = UiElementMapper.UiMediaSize.Letter12x18in;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_D: uiMediaSize = UiElementMapper.UiMediaSize.Letter18x24in;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_D: uiMediaSize = UiElementMapper.UiMediaSize.Letter24x36in;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_E: uiMediaSize = UiElementMapper.UiMediaSize.Letter24x36in;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.Arch_E: uiMediaSize = UiElementMapper.UiMediaSize.Letter36x48in;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A2: uiMediaSize = UiElementMapper.UiMediaSize.A4Lande;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A2: uiMediaSize = UiElementMapper.UiMediaSize.A2;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A1: uiMediaSize = UiElementMapper.UiMediaSize.A5Extra;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A1: uiMediaSize = UiElementMapper.UiMediaSize.A1;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A0: uiMediaSize = UiElementMapper.UiMediaSize.A6Card;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.A0: uiMediaSize = UiElementMapper.UiMediaSize.A0;
                     break;
-                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.C: uiMediaSize = UiElementMapper.UiMediaSize.B4Envelope;
+                case DD.LEDMObjects.ProductStatus.AlertDetailsMediaSize.C: uiMediaSize = UiElementMapper.UiMediaSize.Letter17x22in;
                     break;
                 default: uiMediaSize = UiElementMapper.UiMediaSize.Unknown;
                     break;

@@ -42,8 +42,16 @@ namespace Com.HP.HPXML.DD.LEDMObjects
 
             _ledmXmlObjManager = ledmXmlObjManager;
             // The manifest must be read before DetermineBestInterfaceVersion, because that call
-            // needs the namespaces the device advertises.
-            _ioMgmtManifest = (hpLedmIoMgmt)_ledmXmlObjManager.GetInterfaceObject(typeof(hpLedmIoMgmt));
+            // needs the namespaces the device advertises. A device that lists no IoMgmt interface,
+            // or gives no manifest, leaves Supported false.
+            try
+            {
+                _ioMgmtManifest = (hpLedmIoMgmt)_ledmXmlObjManager.GetInterfaceObject(typeof(hpLedmIoMgmt));
+            }
+            catch (System.IO.InvalidDataException)
+            {
+                return;
+            }
 
             // TreeTypeVersion stays null when no advertised namespace matches V1, and Supported
             // then stays false.
@@ -83,21 +91,22 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         public IOMgmt.Adapters GetAdapters()
         {
             // Same rule as the other getters: with no manifest entry or no response, an empty
-            // Adapters object is returned instead of null.
+            // Adapters object is returned instead of null; its Adapter list is never null.
+            IOMgmt.Adapters results = null;
             LedmManifestHelper.ManifestDetails manifestDetails = _ioMgmtManifest.GetAdaptersManifestDetails();
             if (manifestDetails != null)
             {
-                IOMgmt.Adapters results = (IOMgmt.Adapters)_ledmXmlObjManager.LedmManifestGetRequest(manifestDetails.Uri, manifestDetails.RootElementType);
-                if (results != null)
-                {
-                    return results;
-                }
-                else
-                {
-                    return new IOMgmt.Adapters();
-                }
+                results = (IOMgmt.Adapters)_ledmXmlObjManager.LedmManifestGetRequest(manifestDetails.Uri, manifestDetails.RootElementType);
             }
-            return new IOMgmt.Adapters();
+            if (results == null)
+            {
+                results = new IOMgmt.Adapters();
+            }
+            if (results.Adapter == null)
+            {
+                results.Adapter = new IOMgmt.Adapter[0];
+            }
+            return results;
         }
 
         /// <summary>

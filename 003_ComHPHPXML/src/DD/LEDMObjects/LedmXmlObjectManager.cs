@@ -889,8 +889,12 @@ namespace Com.HP.HPXML.DD.LEDMObjects
         /// <returns>The Page Element specified as a Xml Object</returns>
         public XmlDataModel GetTreeObject(string treeUri, string treeName, int timeOut)
         {
-            // This overload never fetches the discovery tree and takes the URI from the caller. It
-            // can therefore read trees the device does not list.
+            // The URI comes from the caller; the discovery tree is fetched for the tree object.
+            if (!_discoveryTreeRetrieved)
+            {
+                GetDiscoveryTree();
+            }
+
             if (treeName != null)
             {
                 // Search for XmlNamespace in the object module.  First strip off the root name.
@@ -911,9 +915,8 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                         try
                         {
                             object[] args = new object[2];
-                            // args[1] is left null, so the type's two-argument constructor gets no
-                            // discovery tree.
                             args[0] = treeData;                     // This is treeData to create from.
+                            args[1] = this._discoveryTree;          // For dynamic arrays in case we have to instantiate them.
 
                             return (XmlDataModel)Activator.CreateInstance(treeType, args);
                         }

@@ -5,7 +5,7 @@ namespace Toolkit.EWS.Xml
 	/// limited to the sbyte range -128 to 127.
 	/// </summary>
 	[System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
-	public class PostScript
+	public class PostScriptDefinitions
 	{
 		public sbyte PS_PrintError;
 	}

@@ -2,13 +2,21 @@ namespace Toolkit.EWS.Xml
 {
   using System.Xml.Serialization;
 
+  /// <summary>
+  /// The PCL 5e defaults (the PCL5e section of the configuration page's print settings).
+  /// </summary>
   [XmlRoot(Namespace="", IsNullable=false)]
-  public class Pcl
+  public class PCL5eDefinitions
   {
     /// <summary>
-    /// The sbyte fields only accept -128 to 127 when deserialized.
+    /// 0 is the internal font source.
     /// </summary>
-    public sbyte FontNumber;
+    public sbyte FontSource;
+
+    /// <summary>
+    /// Font numbers run 0 to 32767. The sbyte fields only accept -128 to 127 when deserialized.
+    /// </summary>
+    public short FontNumber;
 
     public decimal FontPitch;
 
@@ -19,6 +27,12 @@ namespace Toolkit.EWS.Xml
     public sbyte LineTermination;
 
     public short FormLines;
+  }
+  /// <summary>
+  /// The PCL 5c defaults carry the same values as the PCL 5e ones.
+  /// </summary>
+  public class PCL5cDefinitions : PCL5eDefinitions
+  {
   }
   [XmlRoot(Namespace="", IsNullable=false)]
   public class DeviceInformation 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections;
 
 using Tools.Utilities;
-using Tools.Net;
 using Toolkit.AppTools;
 
 namespace Toolkit.FaxUtilities

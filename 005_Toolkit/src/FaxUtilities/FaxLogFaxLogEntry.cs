@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 
-using Toolkit.HTTPUtilities;
 using Toolkit.AppTools;
 using Toolkit.DeviceEnumeration;
 using Tools.Utilities;

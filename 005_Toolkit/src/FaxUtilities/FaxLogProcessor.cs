@@ -338,10 +338,12 @@ namespace Toolkit.FaxUtilities
 								}
 							}
 						}
+						// The type code tells a sent fax by the device's Send code, not by the
+						// translated type text.
 						FaxLogEntry storedEntry = new FaxLogEntry((entry.EntryID).ToString(),
 											storagePath,
 											null,
-											type,
+											(entry.Type == m_staticTree.FaxSessionTypeSupport.Send) ? "Send" : type,
 											entry.TimeDate,
 											entry.NumPages,
 											entry.FaxNumber,
@@ -558,10 +560,7 @@ namespace Toolkit.FaxUtilities
 				FaxLogEntry localEntry = (FaxLogEntry) tempLocalFaxLog[entryKey];
 				short resultCode = Int16.Parse(localEntry.ResultCode);
 
-				EnumEntryMapper mapper	= new EnumEntryMapper(m_device.ResourceMapper);
-				string resultString		= mapper.GetSupportType(resultCode, m_staticTree.FaxResultCodeSupport, true);
-
-				if (resultString.Equals("Pending") && !m_deviceFaxLog.ContainsKey(entryKey))
+				if (resultCode == m_staticTree.FaxResultCodeSupport.Pending && !m_deviceFaxLog.ContainsKey(entryKey))
 					m_localFaxLog.Remove(entryKey);
 			}
 		}
@@ -772,7 +771,7 @@ namespace Toolkit.FaxUtilities
 				m_scrubberTimer				= new Timer(timerCallback, 
 														m_logDataScrubber,
 													    0, 
-														m_numMinutes); 
+														m_numMinutes * 60000); 
 				m_scrubberStarted			= true;
 			}
 		}

@@ -389,21 +389,22 @@ namespace Toolkit.FaxUtilities
 
         #region NotifyForFaxReceiveChanges()
         /// <summary>
-        /// Raises one event per changed display flag, so a call can fire up to three events. All of
-        /// them carry the FaxPrintedNotification name, and the received flag is not compared.
+        /// Raises one event per changed display flag, so a call can fire up to three events: fax
+        /// activity, uploaded and printed, each under its own name. The received flag is not
+        /// compared.
         /// </summary>
         protected void NotifyForFaxReceiveChanges(string devAddress, FaxReceiveSettings currentFrs, FaxReceiveSettings newFrs)
         {
             if (currentFrs.DisplayMsgWhenFaxActivity != newFrs.DisplayMsgWhenFaxActivity)
             {
-                EventInfo evtFax = new EventInfo(devAddress, this, EventName.FaxPrintedNotification, SeverityType.NotificationSeverity, (object)currentFrs, (object)newFrs);
+                EventInfo evtFax = new EventInfo(devAddress, this, EventName.FaxReceiveSettingsChangeNotification, SeverityType.NotificationSeverity, (object)currentFrs, (object)newFrs);
                 if (FaxReceiveSettingsChangeEvent != null)
                     FaxReceiveSettingsChangeEvent(evtFax);
             }
 
             if (currentFrs.DisplayMsgWhenFaxUploaded != newFrs.DisplayMsgWhenFaxUploaded)
             {
-                EventInfo evtUpload = new EventInfo(devAddress, this, EventName.FaxPrintedNotification, SeverityType.NotificationSeverity, (object)currentFrs, (object)newFrs);
+                EventInfo evtUpload = new EventInfo(devAddress, this, EventName.FaxUploadedNotification, SeverityType.NotificationSeverity, (object)currentFrs, (object)newFrs);
                 if (FaxReceiveSettingsChangeEvent != null)
                     FaxReceiveSettingsChangeEvent(evtUpload);
             }

@@ -232,14 +232,14 @@ namespace Toolkit.FaxUtilities
 
             // Read the phone book file, one record at a time.
 
-            record = this.ReadNextRecord(input);
+            record = this.ReadLotusNotesRecord(input);
             while(record.Equals(string.Empty) == false)
             {
                // Set the 'address' and 'phone number' pair 
                SetPhoneBookEntries(record);
 
                // Read the next record
-               record = this.ReadNextRecord(input);
+               record = this.ReadLotusNotesRecord(input);
             }
             if (!EntrySet)
               throw new ImportPhoneBookFormatException("NoEntrySet");

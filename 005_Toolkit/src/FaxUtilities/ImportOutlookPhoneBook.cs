@@ -13,7 +13,7 @@ namespace Toolkit.FaxUtilities
 		}
 		/// <summary>
 		/// Returns field delimiterIndex, counting commas outside quotes. Surrounding quotes are
-		/// removed, e.g. "\"Lee\"" gives "Lee".
+		/// removed, e.g. "\"Lee, Ann\"" gives "Lee, Ann".
 		/// </summary>
 		protected string GetToken(int delimiterIndex, string lineRecord)
 		{
@@ -46,15 +46,12 @@ namespace Toolkit.FaxUtilities
 					cToken = charArray[index];
 					if (cToken == '\"')
 						inQuotes = !inQuotes;
-					if (!inQuotes)
+					if ((!inQuotes) && (cToken == ','))
+						delimiterFound = true;
+					else
 					{
-						if (cToken == ',')
-							delimiterFound = true;
-						else
-						{
-							actualToken.Append(cToken);
-							index++;
-						}
+						actualToken.Append(cToken);
+						index++;
 					}
 				}
 			}

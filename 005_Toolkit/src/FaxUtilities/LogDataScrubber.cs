@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Collections;
-using Toolkit.Database;
 using Tools.Utilities;
 
 namespace Toolkit.FaxUtilities
@@ -283,9 +282,11 @@ namespace Toolkit.FaxUtilities
 
 		private void ProcessExtensions(string filter)
 		{
-			// The filter is a comma-separated list of search patterns passed to
-			// Directory.GetFiles. Spaces are not trimmed, and a null filter throws.
+			// The filter is a comma-separated list of image extensions, e.g. "tif,pdf", made
+			// into Directory.GetFiles patterns. Spaces are not trimmed, and a null filter throws.
 			m_extensions = filter.Split(',');
+			for (int i = 0; i < m_extensions.Length; i++)
+				m_extensions[i] = "*." + m_extensions[i];
 		}
 
 	}

@@ -21,7 +21,7 @@ namespace Toolkit.EWS.Xml
 		public string FaxNumber;
 
 		[System.Xml.Serialization.XmlAttributeAttribute()]
-		public sbyte EntryID;
+		public short EntryID;
 
 		/// <summary>
 		/// XmlSerializer writes the EntryID attribute only when this is true, and sets it to true

@@ -38,6 +38,7 @@ namespace Toolkit.DeviceEnumeration
 			// already listed are skipped by name.
 			CreateDeviceList();
 			_moduleDisposed = false;
+			EnumerationHandler = new DeviceEnumeration(this);
 		}
 	
 

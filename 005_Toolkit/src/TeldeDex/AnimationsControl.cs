@@ -14,7 +14,7 @@ using TMGDevelopment.Windows.Forms;
 
 using Toolkit.AppTools;
 using Toolkit.FrameworkTools;
-using Toolkit.Constants;
+using Toolkit.AppConstants;
 using Toolkit.DeviceEnumeration;
 #endregion
 

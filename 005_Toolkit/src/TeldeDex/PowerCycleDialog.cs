@@ -10,7 +10,7 @@ using System.Threading;
 
 using Toolkit.AppTools;
 using Toolkit.FrameworkTools;
-using Toolkit.Constants;
+using Toolkit.AppConstants;
 using Toolkit.DeviceEnumeration;
 using TMGDevelopment.Windows.Forms;
 

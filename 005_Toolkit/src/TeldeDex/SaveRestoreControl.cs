@@ -16,7 +16,7 @@ using Toolkit.AppTools;
 using Toolkit.FrameworkTools;
 using Toolkit.ErrorHandling;
 using Toolkit.DeviceEnumeration;
-using Toolkit.Constants;
+using Toolkit.AppConstants;
 #endregion
 
 namespace Toolkit.TeldeDex

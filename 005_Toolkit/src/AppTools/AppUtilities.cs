@@ -19,6 +19,7 @@ using Toolkit.DeviceEnumeration;
 using Toolkit.XML;
 using Toolkit.XML.Navigation;
 using Toolkit.Streams;
+using Toolkit.HTTP;
 using Toolkit.EWS.Xml;
 
 namespace Toolkit.AppTools
@@ -560,9 +561,27 @@ namespace Toolkit.AppTools
 		
 		/*	GetRawData	*/
 
+		/// <summary>
+		/// The device's answer to a GET of the URL as raw bytes (fax images are not XML); error is
+		/// the proxy's code, "OK" on success.
+		/// </summary>
 		public static byte[] GetRawData(ClientDevice device, string pageName, out string error)
 		{
-			return Encoding.UTF8.GetBytes(GetDynamicXMLText(device, pageName, out error).ToCharArray());
+			try
+			{
+				// the device's dynamic data serializes every request on the shared connection
+				lock (device["DynamicDeviceXML"])
+				{
+					ProxyReturnValue data = new HttpProxy().ProcessRequest((DeviceConnection)device["DeviceConnection"], new HttpRequest(pageName).Request);
+					error = data.GetErrorCode().ToString();
+					return data.GetContent();
+				}
+			}
+			catch
+			{
+				error = "906";
+				return null;
+			}
 		}
 
 		/*	SupportInternalPage	*/

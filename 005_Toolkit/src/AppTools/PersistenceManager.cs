@@ -93,13 +93,13 @@ namespace Toolkit.AppTools
 		{
 			System.Text.StringBuilder storageDir = new System.Text.StringBuilder(Environment.GetFolderPath(
 									Environment.SpecialFolder.CommonApplicationData));
-			storageDir.Append("\\MellaDor");
+			storageDir.Append(Path.DirectorySeparatorChar + "MellaDor");
 			if (!System.IO.Directory.Exists(storageDir.ToString()))
 				System.IO.Directory.CreateDirectory(storageDir.ToString());
-			storageDir.Append("\\ToolboxMX");
+			storageDir.Append(Path.DirectorySeparatorChar + "ToolboxMX");
 			if (!System.IO.Directory.Exists(storageDir.ToString()))
 				System.IO.Directory.CreateDirectory(storageDir.ToString());
-			storageDir.Append("\\Settings");
+			storageDir.Append(Path.DirectorySeparatorChar + "Settings");
 			if (!System.IO.Directory.Exists(storageDir.ToString()))
 				System.IO.Directory.CreateDirectory(storageDir.ToString());
 
@@ -164,25 +164,25 @@ namespace Toolkit.AppTools
 				fileName=new System.Text.StringBuilder(Environment.GetFolderPath(
 						Environment.SpecialFolder.CommonApplicationData));
 
-                fileName.Append("\\MellaDor");
+                fileName.Append(Path.DirectorySeparatorChar + "MellaDor");
 				if(!System.IO.Directory.Exists(fileName.ToString()))
 				{
 					fileName=CreatePersistenceDirectory();
 				}
 				else
 				{
-					fileName.Append("\\ToolboxMX\\Settings");
+					fileName.Append(Path.DirectorySeparatorChar + "ToolboxMX" + Path.DirectorySeparatorChar + "Settings");
 				}
 
                 string appName = (string)Preferences.GetValue("AppName");
 
 				if (devicePort == null)
 				{
-					fileName.Append("\\" + appName + "_Storage.bin");
+					fileName.Append(Path.DirectorySeparatorChar + appName + "_Storage.bin");
 				}
 				else
 				{
-					fileName.Append("\\" + appName + "_" + devicePort.Replace('.', '_') + "_Storage.bin");
+					fileName.Append(Path.DirectorySeparatorChar + appName + "_" + devicePort.Replace('.', '_') + "_Storage.bin");
 				}
 
 				stream = new FileStream(fileName.ToString(),FileMode.Open,FileAccess.Read,FileShare.Read);
@@ -259,14 +259,14 @@ namespace Toolkit.AppTools
 					Environment.SpecialFolder.CommonApplicationData));
 
 				// For Runtime
-				fileName.Append("\\MellaDor");
+				fileName.Append(Path.DirectorySeparatorChar + "MellaDor");
 				if(!Directory.Exists(fileName.ToString()))
 				{
 					fileName=CreatePersistenceDirectory();
 				}
 				else
 				{
-					fileName.Append("\\ToolboxMX");
+					fileName.Append(Path.DirectorySeparatorChar + "ToolboxMX");
 	
 					if(!Directory.Exists(fileName.ToString()))
 					{
@@ -274,7 +274,7 @@ namespace Toolkit.AppTools
 					}
 					else
 					{
-						fileName.Append("\\Settings");
+						fileName.Append(Path.DirectorySeparatorChar + "Settings");
 						
 						if(!Directory.Exists(fileName.ToString()))
 						{
@@ -287,11 +287,11 @@ namespace Toolkit.AppTools
 
 				if (devicePort == null)
 				{
-					fileName.Append("\\" + appName + "_Storage.bin");
+					fileName.Append(Path.DirectorySeparatorChar + appName + "_Storage.bin");
 				}
 				else
 				{
-					fileName.Append("\\" + appName + "_" + devicePort.Replace('.', '_') + "_Storage.bin");
+					fileName.Append(Path.DirectorySeparatorChar + appName + "_" + devicePort.Replace('.', '_') + "_Storage.bin");
 				}
 
                 stream = new FileStream(fileName.ToString(), FileMode.Create, FileAccess.Write, FileShare.None);                

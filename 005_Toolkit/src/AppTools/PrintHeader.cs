@@ -30,8 +30,15 @@ public class PrintHeader : System.Windows.Forms.UserControl
 		#endregion
 		#region Public Methods
 
+		/// <summary>
+		/// Draws the title and the time it was printed at the top of a printed page.
+		/// </summary>
 		public void DrawHeader(Graphics graphics)
 		{
+			StringFormat right = new StringFormat();
+			right.Alignment = StringAlignment.Far;
+			graphics.DrawString(lblTitleHeader.Text, lblTitleHeader.Font, Brushes.Black, lblTitleHeader.Bounds);
+			graphics.DrawString(lblTitleRHS.Text, lblTitleRHS.Font, Brushes.Black, lblTitleRHS.Bounds, right);
 		}
 
 	#endregion

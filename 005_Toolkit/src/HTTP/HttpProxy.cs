@@ -89,6 +89,9 @@ namespace Toolkit.HTTP
 				{
 					DebugOutput.WriteLine("-----> HttpProxy.AnalyzeHttpResponseHeaders(): " + m_address + ", Could not re-open connection: " + ex1.Message, 1);
 				}
+
+				// the caller sends the moved request or reports the http error
+				throw;
 			}
 		}
 
@@ -513,18 +516,19 @@ namespace Toolkit.HTTP
 			}
 			else
 			{
-				StringBuilder responseData = new StringBuilder();
-				int bytesRead = 0;
+				MemoryStream responseData = new MemoryStream();
+				int bytesRead = 1;
 
-				while(bytesRead != -1)
+				// the body ends when the device closes the connection (Read returns 0)
+				while(bytesRead > 0)
 				{
 					try
 					{
 						byte[] thebuffer = new byte[1000];
 						bytesRead = m_stream.Read(thebuffer, 0, thebuffer.Length);
 
-						if(bytesRead >= 0)
-							responseData.Append(m_charEncoding.GetString(thebuffer));
+						if(bytesRead > 0)
+							responseData.Write(thebuffer, 0, bytesRead);
 					}
 					catch( ConnectionException ex )
 					{
@@ -533,7 +537,7 @@ namespace Toolkit.HTTP
 					}
 				}
 
-				return m_charEncoding.GetBytes(responseData.ToString());
+				return responseData.ToArray();
 			}
 		}
 
@@ -823,17 +827,8 @@ namespace Toolkit.HTTP
 		/// <returns>true if transfer-encoding is chunked is declared; false, otherwise</returns>
 		private bool TestResponseHeaderForTransferEncoding()
 		{
-			string transferField;
-
-			// ConvertToUpper() is lenious when dealing with turkish characters, better to
-			// hardcode both instances of 'i' char
-			string theLocale = CultureInfo.CurrentCulture.Name;
-			if (theLocale.ToLower().StartsWith("tr"))
-				transferField = "TRANSFER-ENCODİNG";
-			else
-				transferField = "TRANSFER-ENCODING";
-
-			string theValue = m_theResponse.GetHeaderValue(transferField);
+			// header names are upper-cased culture-independently, so this holds in every locale
+			string theValue = m_theResponse.GetHeaderValue("TRANSFER-ENCODING");
 
 			if (theValue != null && theValue.ToUpper().Equals("CHUNKED"))
 			{

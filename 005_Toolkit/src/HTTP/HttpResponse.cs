@@ -29,11 +29,11 @@ namespace Toolkit.HTTP
 		/// <param name="headers">Http response header array composing a device http response.</param>
 		private void AddHeaders(string[] headers)
 		{   
-			string[] parts = headers[0].Split(' ');
+			string[] parts = headers[0].Split(new char[] { ' ' }, 3);
 
 			m_responseVersion = parts[0];
 			m_responseCode = parts[1];
-			m_responseCodeMessage = parts[2];
+			m_responseCodeMessage = parts.Length > 2 ? parts[2] : string.Empty;
 
 			for (int i = 1; i < headers.Length; i++)
 			{
@@ -47,7 +47,7 @@ namespace Toolkit.HTTP
 				}
 				else
 				{
-					key = headers[i].Substring(0, pos).ToUpper();
+					key = headers[i].Substring(0, pos).ToUpperInvariant();
 					val = headers[i].Substring(pos + 1).Trim();
 				}
 				

@@ -39,8 +39,8 @@ namespace Toolkit.XML
 			// if this is a file connection, get the content from the file
 			if( connection is FileDeviceConnection )
 			{
-                // File paths use backslashes, so URL-style separators are converted first.
-                location = location.Replace('/', '\\');
+                // URL-style separators become the platform's path separators first.
+                location = location.Replace('/', Path.DirectorySeparatorChar);
 
 				FileProxy fileProxy = new FileProxy
 							((FileDeviceConnection)connection, location);
@@ -72,7 +72,7 @@ namespace Toolkit.XML
 			// if this is a file device connection, the elements are not sent
 			if( connection is FileDeviceConnection )
 			{
-                location = location.Replace('/', '\\');
+                location = location.Replace('/', Path.DirectorySeparatorChar);
 
                 FileProxy fileProxy = new FileProxy
                    ((FileDeviceConnection)connection, location);
@@ -97,13 +97,13 @@ namespace Toolkit.XML
 
 					// if this variable is too big to go in the current request,
 					// set these variables and then send the current request
-					if( (charCount + 
+					if( setElements.Count > 0 && (charCount + 
 								connection.RequestPrefix.Length + key.Length + value.Length + 2) 
 								 > connection.BufferSize )
 					{
 						// Flushes what has been collected before adding the entry that would
-						// overflow. If the first entry alone exceeds the buffer, this sends an
-						// empty batch and the entry still goes out oversized.
+						// overflow. An entry that alone exceeds the buffer goes out in a batch of
+						// its own.
 						HttpRequest request = new HttpRequest(location, setElements, connection.RequestPrefix, true);
 						SetElements(connection, request.Request);
 

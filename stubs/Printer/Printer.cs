@@ -62,8 +62,8 @@ namespace Printer
 		/// <summary>Starts listening; the pages keep their state across Stop and Start.</summary>
 		public void Start()
 		{
+			// No ReuseAddress: on Mono it lets a second listener share the port.
 			listener = new TcpListener(IPAddress.Loopback, port);
-			listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 			listener.Start();
 			port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			Thread acceptThread = new Thread(AcceptLoop);
@@ -187,6 +187,11 @@ namespace Printer
 			stream.Write(headerBytes, 0, headerBytes.Length);
 			stream.Write(answer, 0, answer.Length);
 			stream.Flush();
+			// The client closes first, so no closed connection holds the port after a Stop.
+			byte[] rest = new byte[256];
+			while (stream.Read(rest, 0, rest.Length) > 0)
+			{
+			}
 		}
 
 		/// <summary>

@@ -200,7 +200,7 @@ namespace Printer
 		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing; every
 		/// such element of every page takes the value. Unknown names are ignored.
 		/// </summary>
-		public void ApplySettings(string form)
+		private void ApplySettings(string form)
 		{
 			lock (pages)
 			{

@@ -250,19 +250,19 @@ namespace Toolkit.FaxUtilities
 		{
 			StringBuilder dirPath = new StringBuilder(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
 			
-			dirPath.Append("\\MellaDor");
+			dirPath.Append(Path.DirectorySeparatorChar + "MellaDor");
 			if (!Directory.Exists(dirPath.ToString()))
 			{
 				Directory.CreateDirectory(dirPath.ToString());
 			}
 
-			dirPath.Append("\\ToolboxMX");
+			dirPath.Append(Path.DirectorySeparatorChar + "ToolboxMX");
 			if (!Directory.Exists(dirPath.ToString()))
 			{
 				Directory.CreateDirectory(dirPath.ToString());
 			}
 
-			dirPath.Append("\\Settings");
+			dirPath.Append(Path.DirectorySeparatorChar + "Settings");
 			if (!Directory.Exists(dirPath.ToString()))
 			{
 				Directory.CreateDirectory(dirPath.ToString());

@@ -164,8 +164,9 @@ namespace Toolkit.FaxUtilities
             String request = new StringBuilder().Append("/RFA/RCV_FAX/").Append(m_fileHandle).Append('/').Append(m_pageNumber).ToString();
             m_faxImageData = AppUtilities.GetRawData(m_device, request, out status);
 
-            // Success is a null status. Anything else is kept as the page's last error.
-            if (status == null)
+            // Success is only the exact string "OK", and the comparison is case-sensitive.
+            // Anything else is kept as the page's last error.
+            if (status.Equals("OK"))
             {
                 return true;
             }

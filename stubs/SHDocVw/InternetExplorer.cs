@@ -47,13 +47,3 @@ namespace SHDocVw
 		}
 	}
 }
-
-namespace AxSHDocVw
-{
-	/// <summary>
-	/// The embedded browser control of the interop (AxSHDocVw); no member of it is used yet.
-	/// </summary>
-	public class AxWebBrowser : Control
-	{
-	}
-}

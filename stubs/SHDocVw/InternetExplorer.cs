@@ -1,7 +1,7 @@
 // Stand-in for Internet Explorer's automation object (the SHDocVw interop assembly), which the
-// toolbox's AppUtilities.ExecuteURL falls back to when the system cannot open a URL itself. There
-// is no browser engine here: the window it shows holds the address it was sent to, for the user to
-// open or copy.
+// toolbox's AppUtilities.ExecuteURL falls back to when the system cannot open a URL itself, and for
+// the embedded browser control (AxSHDocVw) of the toolbox's web forms. There is no browser engine
+// here: the window or control holds the address it was sent to, for the user to open or copy.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -20,14 +20,13 @@ namespace SHDocVw
 	public class InternetExplorerClass : InternetExplorer
 	{
 		private Form _window = new Form();
-		private TextBox _address = new TextBox();
+		private AxSHDocVw.AxWebBrowser _browser = new AxSHDocVw.AxWebBrowser();
 
 		public InternetExplorerClass()
 		{
-			_address.ReadOnly = true;
-			_address.Dock = DockStyle.Top;
-			_window.ClientSize = new Size(480, _address.Height);
-			_window.Controls.Add(_address);
+			_browser.Dock = DockStyle.Fill;
+			_window.ClientSize = new Size(480, _browser.Height);
+			_window.Controls.Add(_browser);
 		}
 
 		public bool Visible
@@ -43,6 +42,30 @@ namespace SHDocVw
 		public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
 		{
 			_window.Text = URL;
+			_browser.Navigate(URL);
+		}
+	}
+}
+
+namespace AxSHDocVw
+{
+	/// <summary>
+	/// The embedded browser control: shows the address it was sent to.
+	/// </summary>
+	public class AxWebBrowser : UserControl
+	{
+		private TextBox _address = new TextBox();
+
+		public AxWebBrowser()
+		{
+			_address.ReadOnly = true;
+			_address.Dock = DockStyle.Top;
+			Height = _address.Height;
+			Controls.Add(_address);
+		}
+
+		public void Navigate(string URL)
+		{
 			_address.Text = URL;
 		}
 	}

@@ -25,7 +25,7 @@ namespace Toolkit.DeviceEnumeration
 		private Hashtable _deviceList;
 		private bool _moduleDisposed;
 		public short EnumPollingRate;
-		public DeviceEnumeration EnumerationHandler;
+		public Tools.Enumeration.DeviceEnumeration EnumerationHandler;
 
 		/// <summary>
 		/// Constructor
@@ -38,7 +38,7 @@ namespace Toolkit.DeviceEnumeration
 			// already listed are skipped by name.
 			CreateDeviceList();
 			_moduleDisposed = false;
-			EnumerationHandler = new DeviceEnumeration(this);
+			EnumerationHandler = new Tools.Enumeration.DeviceEnumeration(this);
 		}
 	
 

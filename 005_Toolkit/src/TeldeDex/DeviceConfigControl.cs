@@ -588,7 +588,7 @@ namespace Toolkit.TeldeDex
 			// Show pages Totals (PQT_TTL_PAGES_PRINTED)
 			if(configPage.PageCounts.TotalPagesPrintedSpecified)
 			{
-				short totalPagesPrinted = configPage.PageCounts.TotalPagesPrinted;
+				int totalPagesPrinted = configPage.PageCounts.TotalPagesPrinted;
 				item = new ListViewItem(getColumnString("res_Total_Pages_Printed"));
 				item.SubItems.Add(configPage.PageCounts.TotalPagesPrinted.ToString());
 				pageCountsListView.Items.Add(item);
@@ -597,7 +597,7 @@ namespace Toolkit.TeldeDex
 			//Monochrome pages printed (PQT_TTL_MONO_PAGES_PRINTED)
 			if(configPage.PageCounts.TotalMonoPagesPrintedSpecified)
 			{
-				short totalMonoPagesPrinted = configPage.PageCounts.TotalMonoPagesPrinted;
+				int totalMonoPagesPrinted = configPage.PageCounts.TotalMonoPagesPrinted;
 				item = new ListViewItem(getColumnString("res_Mono_pages_printed"));
 				item.SubItems.Add(configPage.PageCounts.TotalMonoPagesPrinted.ToString());
 				this.pageCountsListView.Items.Add(item);
@@ -606,7 +606,7 @@ namespace Toolkit.TeldeDex
 			//Color pages printed
 			if(_staticTree.ColorFunctionalitySpecified && staticTree.ColorFunctionality && configPage.PageCounts.TotalColorPagesPrintedSpecified)
 			{
-				short totalColorPagesPrinted = configPage.PageCounts.TotalColorPagesPrinted;
+				int totalColorPagesPrinted = configPage.PageCounts.TotalColorPagesPrinted;
 				item = new ListViewItem(getColumnString("res_Color_pages_printed"));
 				item.SubItems.Add(configPage.PageCounts.TotalColorPagesPrinted.ToString());
                 this.pageCountsListView.Items.Add(item);
@@ -615,14 +615,14 @@ namespace Toolkit.TeldeDex
 			// Only show if duplex pages printed is available i.e. (PQT_TTL_DUPLEX_PAGES_PRINTED)
 			if(configPage.PageCounts.TotalDuplexPagesPrintedSpecified)
 			{
-				short TotalDuplexPagesPrinted = configPage.PageCounts.TotalDuplexPagesPrinted;
+				int TotalDuplexPagesPrinted = configPage.PageCounts.TotalDuplexPagesPrinted;
 				item = new ListViewItem(getColumnString("res_duplexer_page_counts"));
 				item.SubItems.Add(configPage.PageCounts.TotalDuplexPagesPrinted.ToString());
 				this.pageCountsListView.Items.Add(item);
 			}
 			if(configPage.PageCounts.TotalManualDuplexPagesPrintedSpecified)
 			{
-				short TotalManualDuplexPagesPrinted = configPage.PageCounts.TotalManualDuplexPagesPrinted;
+				int TotalManualDuplexPagesPrinted = configPage.PageCounts.TotalManualDuplexPagesPrinted;
 				item = new ListViewItem(getColumnString("res_manual_duplexer_page_counts"));
 				item.SubItems.Add(configPage.PageCounts.TotalManualDuplexPagesPrinted.ToString());
 				this.pageCountsListView.Items.Add(item);
@@ -649,7 +649,7 @@ namespace Toolkit.TeldeDex
 			//Show PCL6 pages printed (PQT_PCL6_PAGES_PRINTED)
 			if(configPage.PageCounts.TotalPCL6PagesPrintedSpecified)
 			{
-				short PCL6TotalPagesPrinted = configPage.PageCounts.TotalPCL6PagesPrinted;
+				int PCL6TotalPagesPrinted = configPage.PageCounts.TotalPCL6PagesPrinted;
 				item = new ListViewItem(getColumnString("res_PCL6_pages_printed"));
 				item.SubItems.Add(configPage.PageCounts.TotalPCL6PagesPrinted.ToString());
 				this.pageCountsListView.Items.Add(item);
@@ -658,7 +658,7 @@ namespace Toolkit.TeldeDex
 			//Show PS pages printed (PQT_PS_PAGES_PRINTED)
 			if(configPage.PageCounts.TotalPSPagesPrintedSpecified)
 			{
-                short psTotalPagesPrinted = configPage.PageCounts.TotalPSPagesPrinted;
+                int psTotalPagesPrinted = configPage.PageCounts.TotalPSPagesPrinted;
 				item = new ListViewItem(getColumnString("res_PS_pages_printed"));
 				item.SubItems.Add(configPage.PageCounts.TotalPSPagesPrinted.ToString());
 				this.pageCountsListView.Items.Add(item);
@@ -667,7 +667,7 @@ namespace Toolkit.TeldeDex
 			//Show PCL pages printed (PQT_PCL_PAGES_PRINTED)
 			if(configPage.PageCounts.TotalPCLPagesPrintedSpecified)
 			{
-				short PCLTotalPagesPrinted = configPage.PageCounts.TotalPCLPagesPrinted;
+				int PCLTotalPagesPrinted = configPage.PageCounts.TotalPCLPagesPrinted;
 				item = new ListViewItem(getColumnString("res_PCL_pages_printed"));
 				item.SubItems.Add(configPage.PageCounts.TotalPCLPagesPrinted.ToString());
 				this.pageCountsListView.Items.Add(item);

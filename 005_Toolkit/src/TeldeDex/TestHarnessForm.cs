@@ -238,7 +238,7 @@ namespace Toolkit.TeldeDex
         {
             // Files go to "<ProductPath>/testharness/<filename>", the path ProcessDisplay maps the
             // page to.
-            string h_path = m_currentDevice["ProductPath"] + System.IO.Path.DirectorySeparatorChar + ("testharness");
+            string h_path = (string)m_currentDevice["ProductPath"] + System.IO.Path.DirectorySeparatorChar + ("testharness");
             string h5_path = h_path + System.IO.Path.DirectorySeparatorChar + filename;
 
             System.IO.Directory.CreateDirectory(h_path);

@@ -1,7 +1,8 @@
 using System.Threading;
+using Toolkit.DeviceEnumeration;
 using Tools.Utilities;
 
-namespace Toolkit.DeviceEnumeration
+namespace Tools.Enumeration
 {
 	/// <summary>
 	/// Re-enumerates the installed printers of a device list every EnumPollingRate seconds

@@ -19,22 +19,10 @@ namespace Tests.Toolkit
 		[Fact]
 		public void PrinterIsListedReadWrittenAndReconnectedAfterAnOutage()
 		{
-			string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-			string dir = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid());
-			Directory.CreateDirectory(dir);
-			PrinterServer printer = new PrinterServer(0, Path.Combine(baseDir, "data"));
-			printer.Start();
-			string port = "127.0.0.1:" + printer.Port;
-			File.WriteAllText(Path.Combine(dir, "printers.txt"), "M100|M100 PCL|" + port + "\n");
-			Environment.SetEnvironmentVariable("TOOLKIT_PRINTERS", Path.Combine(dir, "printers.txt"));
-			Preferences.LoadXmlManifestValueList(baseDir);
-			Preferences.LoadXmlErrorList(baseDir);
-			Preferences.SetValue("ProductsDirectory", Path.Combine(baseDir, "products"));
-			DeviceEnumList list = null;
-			try
+			using (M100Printer stand = new M100Printer())
 			{
-				list = new DeviceEnumList();
-				ClientDevice device = list[port];
+				PrinterServer printer = stand.Server;
+				ClientDevice device = stand.Device;
 				string error;
 
 				Assert.Equal("M100", device.Model);
@@ -60,14 +48,6 @@ namespace Tests.Toolkit
 				printer.Start();
 				Assert.True(connected.WaitOne(15000));
 				Assert.True(device.HasDeviceEstablishedConnection);
-			}
-			finally
-			{
-				if (list != null)
-					list.ShutDown();
-				printer.Stop();
-				Environment.SetEnvironmentVariable("TOOLKIT_PRINTERS", null);
-				Directory.Delete(dir, true);
 			}
 		}
 	}

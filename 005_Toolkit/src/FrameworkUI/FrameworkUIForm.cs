@@ -203,9 +203,6 @@ namespace Toolkit.FrameworkUI
 			_devEnumList = (DeviceEnumList) modules["Enumeration"];
 			_moduleDisposed = false;
 
-			// Initialize the bar control
-			InitializeDeviceListControl();
-
             InitializeOtherLinksControl();
 
 			// Must come before InitializeSuppliesOrdering, which uses the tooltip created here.
@@ -227,6 +224,10 @@ namespace Toolkit.FrameworkUI
                     }
                 }
             }
+
+			// Initialize the bar control. Last, because selecting the first device draws its page
+			// here already when the tree has a handle (Mono creates it when a node expands).
+			InitializeDeviceListControl();
             this.RefreshMemory();
 
         }

@@ -12,8 +12,9 @@ namespace Tests.Toolkit
 {
 	/// <summary>
 	/// Every page and window of TeldeDex and FrameworkUI is built as the program builds it: pages
-	/// for the M100 printer stand-in, windows with their callers' arguments; a missing resource or
-	/// a fault in a constructor fails the case.
+	/// for the M100 printer stand-in, windows with their callers' arguments (the main window builds
+	/// the device tree, the other links and the printers summary; the web forms build the privacy
+	/// page); a missing resource or a fault in a constructor fails the case.
 	/// </summary>
 	public class FormsTests : IClassFixture<M100Printer>, IDisposable
 	{

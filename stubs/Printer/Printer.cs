@@ -1,6 +1,7 @@
 // Stand-in for a network printer (there is none here): its embedded web server, which serves the
-// XML pages /ssi/<Page>.xml and takes settings posted to /ssi/xml_config.html, and its raw print
-// port (JetDirect style), both on one TCP port of 127.0.0.1.
+// XML pages /ssi/<Page>.xml and takes settings posted to /ssi/xml_config.html, its LEDM resources
+// (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw print port
+// (JetDirect style), all on one TCP port of 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,13 +23,16 @@ namespace Printer
 		private static readonly Regex RequestLine = new Regex(@"^[A-Z]+ \S+ HTTP/\d\.\d$");
 
 		private readonly Dictionary<string, XmlDocument> pages = new Dictionary<string, XmlDocument>();
+		private readonly Dictionary<string, XmlDocument> resources = new Dictionary<string, XmlDocument>();
+		private int lastItem;
 		private readonly List<byte[]> jobs = new List<byte[]>();
 		private readonly string jobsFolder;
 		private TcpListener listener;
 		private int port;
 
 		/// <param name="port">TCP port on 127.0.0.1; 0 takes a free one (see Port)</param>
-		/// <param name="dataFolder">folder of the pages, one file &lt;Page&gt;.xml each</param>
+		/// <param name="dataFolder">folder of the pages, one file &lt;Page&gt;.xml each, and of the LEDM
+		/// resources below its folder ledm (ledm/DevMgmt/DiscoveryTree.xml is /DevMgmt/DiscoveryTree.xml)</param>
 		public PrinterServer(int port, string dataFolder)
 		{
 			this.port = port;
@@ -37,6 +41,16 @@ namespace Printer
 				XmlDocument page = new XmlDocument();
 				page.Load(file);
 				pages[Path.GetFileNameWithoutExtension(file)] = page;
+			}
+			string ledm = Path.Combine(dataFolder, "ledm");
+			if (Directory.Exists(ledm))
+			{
+				foreach (string file in Directory.GetFiles(ledm, "*.xml", SearchOption.AllDirectories))
+				{
+					XmlDocument resource = new XmlDocument();
+					resource.Load(file);
+					resources[ResourceName(file.Substring(ledm.Length).Replace(Path.DirectorySeparatorChar, '/'))] = resource;
+				}
 			}
 			jobsFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFolder).TrimEnd(Path.DirectorySeparatorChar)), "jobs");
 		}
@@ -108,11 +122,14 @@ namespace Printer
 					MemoryStream head = new MemoryStream();
 					string firstLine = ReadLine(stream, head);
 					if (firstLine != null && RequestLine.IsMatch(firstLine))
-						ServeHttp(stream, firstLine);
+						ServeHttp(client.Client, stream, firstLine);
 					else
 						KeepJob(stream, head);
 				}
 				catch (IOException)
+				{
+				}
+				catch (SocketException)
 				{
 				}
 			}
@@ -137,7 +154,11 @@ namespace Printer
 		private void KeepJob(Stream stream, MemoryStream job)
 		{
 			stream.CopyTo(job);
-			byte[] data = job.ToArray();
+			AddJob(job.ToArray());
+		}
+
+		private void AddJob(byte[] data)
+		{
 			lock (jobs)
 			{
 				jobs.Add(data);
@@ -146,7 +167,7 @@ namespace Printer
 			}
 		}
 
-		private void ServeHttp(Stream stream, string requestLine)
+		private void ServeHttp(Socket socket, Stream stream, string requestLine)
 		{
 			string[] parts = requestLine.Split(' ');
 			int contentLength = 0;
@@ -170,6 +191,8 @@ namespace Printer
 			string path = parts[1];
 			Match page = Regex.Match(path, @"^/ssi/(\w+)\.xml$");
 			string content = null;
+			string status = null;
+			string location = null;
 			if (parts[0] == "GET" && page.Success)
 				content = GetPage(page.Groups[1].Value);
 			else if (parts[0] == "POST" && path == "/ssi/xml_config.html")
@@ -177,9 +200,12 @@ namespace Printer
 				ApplySettings(Encoding.UTF8.GetString(body, 0, read));
 				content = string.Empty;
 			}
+			else
+				content = LedmRequest(parts[0], path, Encoding.UTF8.GetString(body, 0, read), out status, out location);
 
 			byte[] answer = Encoding.UTF8.GetBytes(content ?? string.Empty);
-			string header = (content != null ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\n"
+			string header = "HTTP/1.1 " + (status ?? (content != null ? "200 OK" : "404 Not Found")) + "\r\n"
+				+ (location != null ? "Location: " + location + "\r\n" : string.Empty)
 				+ "Content-Type: text/xml; charset=utf-8\r\n"
 				+ "Content-Length: " + answer.Length + "\r\n"
 				+ "Connection: close\r\n\r\n";
@@ -187,7 +213,9 @@ namespace Printer
 			stream.Write(headerBytes, 0, headerBytes.Length);
 			stream.Write(answer, 0, answer.Length);
 			stream.Flush();
-			// The client closes first, so no closed connection holds the port after a Stop.
+			// The client closes first, so no closed connection holds the port after a Stop; the end
+			// of the answer is sent, for a client that reads to the end.
+			socket.Shutdown(SocketShutdown.Send);
 			byte[] rest = new byte[256];
 			while (stream.Read(rest, 0, rest.Length) > 0)
 			{
@@ -228,6 +256,225 @@ namespace Printer
 					element.InnerText = value;
 				else if (name.StartsWith(childPath))
 					SetElements(element, childPath, name, value);
+			}
+		}
+
+		/// <summary>
+		/// The name of an LEDM resource: its path without ".xml" endings, so that
+		/// /EventMgmt/SubscriptionList.xml/3 is item 3 of /EventMgmt/SubscriptionList.
+		/// </summary>
+		private static string ResourceName(string path)
+		{
+			return Regex.Replace(path, @"\.xml(?=/|$)", string.Empty);
+		}
+
+		/// <summary>
+		/// An LEDM request; null when there is no such resource. GET gives the resource with its
+		/// items (the resources one level below it) added to its root element. PUT writes the
+		/// elements of the body into the resource (a new one is stored). POST adds the body to the
+		/// resource as a new item (201 and its Location), or, when the body has the resource's root
+		/// element, writes it in as PUT does. DELETE removes an item, and empties any other resource
+		/// and removes its items. A posted internal page is printed (kept as a print job); a new
+		/// subscription gets its id; an event added to the event table gets the next aging stamp
+		/// and is passed to the subscribers.
+		/// </summary>
+		private string LedmRequest(string method, string path, string body, out string status, out string location)
+		{
+			string name = ResourceName(path);
+			status = null;
+			location = null;
+			XmlDocument posted = null;
+			try
+			{
+				if (body.Length > 0)
+				{
+					posted = new XmlDocument();
+					posted.LoadXml(body);
+				}
+			}
+			catch (XmlException)
+			{
+				status = "400 Bad Request";
+				return string.Empty;
+			}
+			if (method == "POST" && posted != null && posted.DocumentElement.LocalName == "InternalPrintDyn")
+			{
+				AddJob(Encoding.UTF8.GetBytes(body));
+				return string.Empty;
+			}
+
+			XmlDocument eventTable = null;
+			lock (resources)
+			{
+				XmlDocument resource;
+				resources.TryGetValue(name, out resource);
+				if (resource == null && (method != "PUT" || posted == null))
+					return null;
+				if (method == "GET")
+					return WithItems(name, resource).OuterXml;
+				if (method == "DELETE")
+				{
+					foreach (string item in Items(name))
+						resources.Remove(item);
+					if (resources.ContainsKey(name.Substring(0, name.LastIndexOf('/'))))
+						resources.Remove(name);
+					else
+						resource.DocumentElement.IsEmpty = true;
+				}
+				else if (posted == null)
+				{
+					status = "400 Bad Request";
+				}
+				else if (resource == null)
+					resources[name] = posted;
+				else if (method == "PUT" || posted.DocumentElement.LocalName == resource.DocumentElement.LocalName)
+					Merge(resource.DocumentElement, posted.DocumentElement);
+				else if (method == "POST")
+				{
+					lastItem++;
+					XmlElement item = posted.DocumentElement;
+					if (item.LocalName == "EventSubscription")
+						SetFirstChild(item, "SubscriptionId", lastItem.ToString());
+					else if (item.LocalName == "Event")
+						SetFirstChild(item, "AgingStamp", NextAgingStamp(WithItems(name, resource)));
+					location = name + "/" + lastItem;
+					resources[location] = posted;
+					status = "201 Created";
+					if (item.LocalName == "Event")
+						eventTable = WithItems(name, resource);
+				}
+				else
+					return null;
+			}
+			if (eventTable != null)
+				ThreadPool.QueueUserWorkItem(Notify, eventTable);
+			return string.Empty;
+		}
+
+		/// <summary>The items of a resource, in the order they came.</summary>
+		private List<string> Items(string name)
+		{
+			List<string> items = new List<string>();
+			foreach (string key in resources.Keys)
+			{
+				if (key.StartsWith(name + "/") && key.IndexOf('/', name.Length + 1) < 0)
+					items.Add(key);
+			}
+			items.Sort(delegate(string a, string b) { return a.Length != b.Length ? a.Length - b.Length : string.CompareOrdinal(a, b); });
+			return items;
+		}
+
+		private XmlDocument WithItems(string name, XmlDocument resource)
+		{
+			XmlDocument whole = (XmlDocument)resource.CloneNode(true);
+			foreach (string item in Items(name))
+				whole.DocumentElement.AppendChild(whole.ImportNode(resources[item].DocumentElement, true));
+			return whole;
+		}
+
+		/// <summary>
+		/// Writes the elements of source into target: one with element children into the
+		/// same-named element of target (the n-th of a name into the n-th), one without by its
+		/// text; an element that target lacks is added.
+		/// </summary>
+		private static void Merge(XmlElement target, XmlElement source)
+		{
+			Dictionary<string, int> seen = new Dictionary<string, int>();
+			foreach (XmlNode node in source.ChildNodes)
+			{
+				XmlElement element = node as XmlElement;
+				if (element == null)
+					continue;
+				string key = element.NamespaceURI + " " + element.LocalName;
+				int skip;
+				seen.TryGetValue(key, out skip);
+				seen[key] = skip + 1;
+				XmlElement match = null;
+				foreach (XmlNode child in target.ChildNodes)
+				{
+					if (child is XmlElement && child.LocalName == element.LocalName && child.NamespaceURI == element.NamespaceURI && skip-- == 0)
+					{
+						match = (XmlElement)child;
+						break;
+					}
+				}
+				if (match == null)
+					target.AppendChild(target.OwnerDocument.ImportNode(element, true));
+				else if (element.SelectSingleNode("*") != null)
+					Merge(match, element);
+				else
+					match.InnerText = element.InnerText;
+			}
+		}
+
+		private static void SetFirstChild(XmlElement item, string name, string value)
+		{
+			XmlElement child = null;
+			foreach (XmlNode node in item.ChildNodes)
+			{
+				if (node.LocalName == name)
+					child = (XmlElement)node;
+			}
+			if (child == null)
+				child = (XmlElement)item.PrependChild(item.OwnerDocument.CreateElement(name, item.NamespaceURI));
+			child.InnerText = value;
+		}
+
+		/// <summary>"main-n" with n one more than the highest n of the table.</summary>
+		private static string NextAgingStamp(XmlDocument eventTable)
+		{
+			int highest = 0;
+			foreach (XmlNode stamp in eventTable.SelectNodes("//*[local-name()='AgingStamp']"))
+				highest = Math.Max(highest, int.Parse(stamp.InnerText.Substring(stamp.InnerText.IndexOf('-') + 1)));
+			return "1-" + (highest + 1);
+		}
+
+		private static string Text(XmlDocument resource, string name)
+		{
+			XmlNode node = resource.SelectSingleNode("//*[local-name()='" + name + "']");
+			return node != null ? node.InnerText : null;
+		}
+
+		/// <summary>
+		/// Calls back each network subscriber with the event table: a UDP datagram to its address
+		/// and port (the kick a device service waits for), then an HTTP POST of the table to
+		/// http://address:port/ClientRelativeURL. A subscriber that is not there is skipped.
+		/// </summary>
+		private void Notify(object state)
+		{
+			byte[] table = Encoding.UTF8.GetBytes(((XmlDocument)state).OuterXml);
+			List<string[]> subscribers = new List<string[]>();
+			lock (resources)
+			{
+				foreach (XmlDocument resource in resources.Values)
+				{
+					string host = Text(resource, "IPAddress") ?? Text(resource, "Hostname");
+					if (resource.DocumentElement.LocalName == "EventSubscription" && host != null && Text(resource, "ClientPort") != null)
+						subscribers.Add(new string[] { host, Text(resource, "ClientPort"), Text(resource, "ClientRelativeURL") ?? string.Empty });
+				}
+			}
+			foreach (string[] subscriber in subscribers)
+			{
+				try
+				{
+					int port = int.Parse(subscriber[1]);
+					using (UdpClient kick = new UdpClient())
+						kick.Send(table, table.Length, subscriber[0], port);
+					using (TcpClient client = new TcpClient(subscriber[0], port))
+					{
+						client.ReceiveTimeout = 5000;
+						NetworkStream stream = client.GetStream();
+						byte[] head = Encoding.ASCII.GetBytes("POST /" + subscriber[2].TrimStart('/') + " HTTP/1.1\r\nHost: " + subscriber[0] + ":" + port + "\r\n"
+							+ "Content-Type: text/xml; charset=utf-8\r\nContent-Length: " + table.Length + "\r\nConnection: close\r\n\r\n");
+						stream.Write(head, 0, head.Length);
+						stream.Write(table, 0, table.Length);
+						stream.CopyTo(Stream.Null);
+					}
+				}
+				catch (Exception)
+				{
+					// no subscriber at that address
+				}
 			}
 		}
 

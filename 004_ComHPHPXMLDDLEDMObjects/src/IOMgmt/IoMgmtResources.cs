@@ -72,16 +72,34 @@ namespace Com.HP.HPXML.DD.LEDMObjects.IOMgmt
 		public byte[] PassPhrase { get; set; }
 	}
 
-	// Resources read as a whole; their content is not used.
+	// Resources read as a whole; the lists give their entries.
 
 	[XmlRoot(Namespace = "http://www.hp.com/schemas/imaging/con/ledm/iomgmt/2008/11/30", IsNullable = false)]
 	public class NetworkStats { }
 
 	[XmlRoot(Namespace = "http://www.hp.com/schemas/imaging/con/ledm/iomgmt/2008/11/30", IsNullable = false)]
-	public class Profiles { }
+	public class Profiles
+	{
+		[XmlElement("Profile")]
+		public Profile[] Profile { get; set; }
+	}
 
 	[XmlRoot(Namespace = "http://www.hp.com/schemas/imaging/con/ledm/iomgmt/2008/11/30", IsNullable = false)]
-	public class WifiNetworks { }
+	public class WifiNetworks
+	{
+		[XmlElement("WifiNetwork")]
+		public WifiNetwork[] WifiNetwork { get; set; }
+	}
+
+	/// <summary>
+	/// A network the Wi-Fi adapter sees.
+	/// </summary>
+	[XmlType(Namespace = "http://www.hp.com/schemas/imaging/con/ledm/iomgmt/2008/11/30")]
+	public class WifiNetwork
+	{
+		[XmlElement(Namespace = "http://www.hp.com/schemas/imaging/con/wifi/2009/06/26", DataType = "hexBinary")]
+		public byte[] SSID { get; set; }
+	}
 
 	[XmlRoot(Namespace = "http://www.hp.com/schemas/imaging/con/ledm/iomgmt/2008/11/30", IsNullable = false)]
 	public class VsaCodes { }

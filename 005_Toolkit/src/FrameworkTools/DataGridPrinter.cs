@@ -16,6 +16,7 @@ namespace Toolkit.FrameworkTools
 	public class DataGridPrinter
 	{
 		private DataGrid _dataGrid;
+		private PrintDocument _printDocument;
 		private DataGridTableStyle _tableStyle;
 		private DataTable _dataTable;
 		private ArrayList _hiddenColumns;
@@ -34,6 +35,7 @@ namespace Toolkit.FrameworkTools
 			DataTable dataTable, ArrayList hiddenColumns)
 		{
 			_dataGrid = dataGrid;
+			_printDocument = aPrintDocument;
 			_tableStyle = tableStyle;
 			_dataTable = dataTable;
 			_hiddenColumns = (hiddenColumns == null) ? new ArrayList() : hiddenColumns;
@@ -61,6 +63,9 @@ namespace Toolkit.FrameworkTools
 		public bool DrawDataGrid(Graphics g)
 		{
 			RectangleF page = g.VisibleClipBounds;
+			// a printer's Graphics on Mono has no clip: the page is the document's
+			if (page.IsEmpty)
+				page = _printDocument.DefaultPageSettings.Bounds;
 			int rowHeight = (int)_dataGrid.Font.GetHeight(g) + 4;
 			float bottom = page.Bottom - _BottomMargin;
 
@@ -77,8 +82,7 @@ namespace Toolkit.FrameworkTools
 			}
 			float scale = (totalWidth > page.Width) ? page.Width / totalWidth : 1f;
 
-			StringFormat cellFormat = new StringFormat(StringFormatFlags.NoWrap);
-			cellFormat.Trimming = StringTrimming.EllipsisCharacter;
+			// Text goes at a point: libgdiplus drops text laid out in a rectangle on a printer's page.
 			float y = page.Top + _TopMargin;
 			g.FillRectangle(Brushes.Gray, page.Left, y, page.Width, rowHeight);
 			using (Font headerFont = new Font(_dataGrid.Font, FontStyle.Bold))
@@ -86,7 +90,7 @@ namespace Toolkit.FrameworkTools
 				float x = page.Left;
 				foreach (DataGridColumnStyle column in columns)
 				{
-					g.DrawString(column.HeaderText, headerFont, Brushes.White, new RectangleF(x + 2, y + 2, column.Width * scale - 4, rowHeight), cellFormat);
+					g.DrawString(column.HeaderText, headerFont, Brushes.White, x + 2, y + 2);
 					x += column.Width * scale;
 				}
 			}
@@ -100,16 +104,15 @@ namespace Toolkit.FrameworkTools
 				foreach (DataGridColumnStyle column in columns)
 				{
 					string text = Convert.ToString(view[_rowCount][column.MappingName]);
-					g.DrawString(text, _dataGrid.Font, Brushes.Black, new RectangleF(x + 2, y + 2, column.Width * scale - 4, rowHeight), cellFormat);
+					g.DrawString(text, _dataGrid.Font, Brushes.Black, x + 2, y + 2);
 					x += column.Width * scale;
 				}
 				y += rowHeight;
 				_rowCount++;
 			}
 
-			StringFormat centre = new StringFormat();
-			centre.Alignment = StringAlignment.Center;
-			g.DrawString(_pageNumber.ToString(), _dataGrid.Font, Brushes.Black, new RectangleF(page.Left, bottom + 10, page.Width, rowHeight), centre);
+			string number = _pageNumber.ToString();
+			g.DrawString(number, _dataGrid.Font, Brushes.Black, page.Left + (page.Width - g.MeasureString(number, _dataGrid.Font).Width) / 2, bottom + 10);
 			return _rowCount < view.Count;
 		}
 	}

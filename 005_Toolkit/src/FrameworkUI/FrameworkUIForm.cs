@@ -1362,13 +1362,8 @@ namespace Toolkit.FrameworkUI
         public void ShutItDownForever()
         {
             // Shut it down now.
-            Process thisProc = Process.GetCurrentProcess();
-            // Modules[0] is the main module, so its FileName is the path of the running
-            // executable. Close only frees the process handle and does not end this process.
-            ProcessModule thisModule = thisProc.Modules[0];
-            string name = (string)thisModule.FileName;
-            thisProc.Close();
-            thisProc = null;
+            // The entry assembly is the running program (on Mono, Modules[0] is the runtime).
+            string name = System.Reflection.Assembly.GetEntryAssembly().Location;
 			Process newProc = new Process();
 			newProc.StartInfo.FileName = name;
 			newProc.StartInfo.Arguments = "/shutdown";

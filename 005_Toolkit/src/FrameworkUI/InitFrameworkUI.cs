@@ -113,12 +113,23 @@ namespace Toolkit.FrameworkUI
 
 				// A minimized window is restored first, since bringing it forward alone would
 				// leave it minimized.
+				try
+				{
 				if (IsIconic(m_mainForm.Handle))
 				{
 					ShowWindowAsync(m_mainForm.Handle, SW_RESTORE);
 				}
 
 				SetForegroundWindow(m_mainForm.Handle);
+				}
+				catch (TypeLoadException)
+				{
+					// User32 or its entry point missing (Mono on Linux): the form restores and activates itself
+					if (m_mainForm.WindowState == FormWindowState.Minimized)
+						m_mainForm.WindowState = FormWindowState.Normal;
+					m_mainForm.BringToFront();
+					m_mainForm.Activate();
+				}
     
         // Arguments look like "pageName=X" and "device=Y"; the text after the first '=' is kept,
         // and a later match overwrites an earlier one.

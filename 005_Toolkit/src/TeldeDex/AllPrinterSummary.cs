@@ -73,6 +73,10 @@ namespace Toolkit.TeldeDex
 		private DataColumn DeviceMarker;
 		private PrintDocument printDocument;
 		private Label lblView;
+		/// <summary>
+		/// The UI thread, to which the status lookups hand their results.
+		/// </summary>
+		private SynchronizationContext _uiThread;
 
         /// <summary>
         /// Required designer variable.
@@ -101,6 +105,7 @@ namespace Toolkit.TeldeDex
 			DebugOutput.WriteLine("AllPrinterSummary() Opening the page.: ", 3);
 			_devControl = devControl;
 			_deviceList = devices;
+			_uiThread = SynchronizationContext.Current;
 
             _resourceMgr = ( Toolkit.AppTools.StringFactory ) Toolkit.AppTools.Preferences.GetValue("GlobalStrings");
 
@@ -680,6 +685,9 @@ namespace Toolkit.TeldeDex
 			try 
 			{
 				DeviceState ds = (DeviceState) obj;
+				// The grid's table and the control are changed on the UI thread only.
+				_uiThread.Send(delegate
+				{
 				if (this != null && this.deviceTableList != null)
 				{
 					// Clears the placeholder text first. If either tree cannot be read, the row is
@@ -687,6 +695,7 @@ namespace Toolkit.TeldeDex
 					DataRow drow = deviceTableList.Rows[ds.GetRow()];
 					drow[3] = "";
 				}
+				}, null);
 
 				string errors = null;
 				Toolkit.EWS.Xml.DeviceStatusPage dsp =(Toolkit.EWS.Xml.DeviceStatusPage) AppUtilities.GetDynamicObject(ds.GetDevice(), "DeviceStatusPage", out errors);
@@ -696,7 +705,7 @@ namespace Toolkit.TeldeDex
 					DebugOutput.WriteLine("AllPrinterSummary.GetDeviceStatus Dynamic Tree Error", 3);
 					if (this != null)
 					{
-						this.Refresh();
+						_uiThread.Send(delegate { this.Refresh(); }, null);
 					}
 					return;
 				}
@@ -708,7 +717,7 @@ namespace Toolkit.TeldeDex
 					DebugOutput.WriteLine("AllPrinterSummary.GetDeviceStatus Static Tree Error", 3);
 					if (this != null)
 					{
-						this.Refresh();
+						_uiThread.Send(delegate { this.Refresh(); }, null);
 					}
 					return;
 				}
@@ -724,6 +733,8 @@ namespace Toolkit.TeldeDex
 				string[] statusmsg = dspxml.StatusMessages;
 
 					
+				_uiThread.Send(delegate
+				{
 				if (this != null && this.deviceTableList != null)
 				{
 					DataRow drow = deviceTableList.Rows[ds.GetRow()];
@@ -733,6 +744,7 @@ namespace Toolkit.TeldeDex
 					drow[0] = GetIcon(dspxml);					
 					this.Refresh();
 				}
+				}, null);
 			}
 			catch (Exception e)
 			{

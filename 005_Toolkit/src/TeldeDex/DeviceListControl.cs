@@ -188,14 +188,12 @@ namespace Toolkit.TeldeDex
 
 		private void EnumerationHandler_EnumOccurred(object sender, DevEnumEventArgs e)
 		{
-			deviceListTreeView.Nodes.Clear();
-			
 			try
 			{
-				// The fill runs on the control's thread. EndInvoke blocks until it finishes and
-				// rethrows its exception, which is only logged here.
-				IAsyncResult asyncResult =  this.BeginInvoke(new CallFillInDeviceList(this.FillDeviceListTreeView));
-				this.EndInvoke(asyncResult);
+				// Raised on the enumeration thread: the tree is cleared and refilled on the
+				// control's thread. Invoke blocks until that finishes and rethrows its exception,
+				// which is only logged here.
+				this.Invoke(new CallFillInDeviceList(this.RefreshDeviceListTreeView));
 			}
 		    catch(Exception ex)
 			{
@@ -503,8 +501,9 @@ namespace Toolkit.TeldeDex
 			try
 			{
 				this.deviceListTreeView.Nodes.Clear();
-				IAsyncResult asyncResult =  this.BeginInvoke(new CallFillInDeviceList(this.FillDeviceListTreeView));
-				this.EndInvoke(asyncResult);
+				// Runs at once on the control's thread (the all-printers summary calls it there),
+				// and from another thread waits for it.
+				this.Invoke(new CallFillInDeviceList(this.FillDeviceListTreeView));
 			}
 			catch(Exception ex)
 			{
@@ -660,8 +659,7 @@ namespace Toolkit.TeldeDex
 			object[] args = new Object[] { deviceInfo };
 			try
 			{
-				IAsyncResult asyncResult =  this.BeginInvoke(new DevicePageRefreshDelegate(this.RefreshDevicePages), args);
-				this.EndInvoke(asyncResult);
+				this.Invoke(new DevicePageRefreshDelegate(this.RefreshDevicePages), args);
 			}
 		    catch(Exception ex)
 			{
@@ -709,7 +707,8 @@ namespace Toolkit.TeldeDex
 			{
 				if(deviceViewProcessor.InitializeView(deviceObj.ModelName))
 				{
-					this.deviceListTreeView.Nodes.Remove(curNode);
+					// The device node hangs below the root node, not at the top of the tree.
+					curNode.Remove();
 					TreeNode root = this.deviceListTreeView.Nodes[0];
 					root.Nodes.Add(deviceViewProcessor.NavigationItems);
 				}

@@ -179,6 +179,10 @@ namespace Toolkit.TeldeDex
 			// second copy.
 			eventLogTable.Clear();
 
+			// A device with an empty log sends no list at all.
+			if (eventLogEntries == null)
+				return;
+
 			foreach(EventListDefinitionEvent myEvent in eventLogEntries)
 			{
 				//don't print empty rows

@@ -135,13 +135,8 @@ namespace Toolkit.TeldeDex
         /// </summary>
         public void ShutItDownForever()
         {
-            // Get the file name of the current process
-            Process cp = Process.GetCurrentProcess();
-            // Modules[0] is the main module, so its FileName is the running executable.
-            ProcessModule pm = cp.Modules[0];
-            string filename = pm.FileName;
-            cp.Close();
-            cp = null;
+            // The entry assembly is the running program (on Mono, Modules[0] is the runtime).
+            string filename = System.Reflection.Assembly.GetEntryAssembly().Location;
 
             // Launch the process again, but shut it down
             Process p = new Process();

@@ -33,6 +33,7 @@ namespace Tests.Toolkit
 		public void StartsOnTheStatusPageAndTakesTheArgumentsOfLaterStarts()
 		{
 			int step = 0;
+			bool shutDown = false;
 			string status = null, answer = null, last = null;
 			DateTime deadline = DateTime.Now.AddSeconds(90);
 			using (Timer driver = new Timer())
@@ -67,11 +68,17 @@ namespace Tests.Toolkit
 						box.AcceptButton.PerformClick();
 						step = 4;
 					}
-					if (step == 4 || DateTime.Now > deadline)
+					if ((step == 4 || DateTime.Now > deadline) && !shutDown)
 					{
-						driver.Stop();
+						shutDown = true;
 						Preferences.SetValue("TestHarness", this);
 						Program.Main(new string[] { "/shutdown" });
+					}
+					else if (DateTime.Now > deadline.AddSeconds(15))
+					{
+						// the /shutdown did not arrive
+						driver.Stop();
+						Application.ExitThread();
 					}
 				};
 				driver.Start();
@@ -83,7 +90,7 @@ namespace Tests.Toolkit
 			Assert.Contains("res_SD_DevStatusReady", status);
 			Assert.Contains("52%", status);
 			Assert.Contains("M100 (" + _printer.Port + "):  Polling is", answer);
-			Assert.Null(Find<FrameworkUIForm>());
+			Assert.True(DateTime.Now < deadline.AddSeconds(15), "the program did not end");
 		}
 
 		internal static T Find<T>() where T : Form

@@ -1,7 +1,8 @@
 // Stand-in for a network printer (there is none here): its embedded web server, which serves the
-// XML pages /ssi/<Page>.xml and takes settings posted to /ssi/xml_config.html, its LEDM resources
-// (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw print port
-// (JetDirect style), all on one TCP port of 127.0.0.1.
+// XML pages /ssi/<Page>.xml and takes settings posted to /ssi/xml_config.html, the received fax
+// pages waiting in its memory (/RFA/RCV_FAX/<handle>/<page>, confirmed by /ssi/set_config.html),
+// its LEDM resources (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw
+// print port (JetDirect style), all on one TCP port of 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +28,7 @@ namespace Printer
 		private int lastItem;
 		private readonly List<byte[]> jobs = new List<byte[]>();
 		private readonly string jobsFolder;
+		private readonly string faxPageFile;
 		private TcpListener listener;
 		private int port;
 
@@ -53,6 +55,7 @@ namespace Printer
 				}
 			}
 			jobsFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFolder).TrimEnd(Path.DirectorySeparatorChar)), "jobs");
+			faxPageFile = Path.Combine(dataFolder, "FaxPage.tif");
 		}
 
 		public int Port
@@ -190,23 +193,32 @@ namespace Printer
 
 			string path = parts[1];
 			Match page = Regex.Match(path, @"^/ssi/(\w+)\.xml$");
+			Match faxPage = Regex.Match(path, @"^/RFA/RCV_FAX/(\w+)/(\d+)$");
 			string content = null;
+			byte[] image = null;
 			string status = null;
 			string location = null;
 			if (parts[0] == "GET" && page.Success)
 				content = GetPage(page.Groups[1].Value);
+			else if (parts[0] == "GET" && faxPage.Success)
+				content = (image = FaxPageImage(faxPage.Groups[1].Value, int.Parse(faxPage.Groups[2].Value))) != null ? string.Empty : null;
 			else if (parts[0] == "POST" && path == "/ssi/xml_config.html")
 			{
 				ApplySettings(Encoding.UTF8.GetString(body, 0, read));
 				content = string.Empty;
 			}
+			else if (parts[0] == "POST" && path == "/ssi/set_config.html")
+			{
+				ConfirmFaxUpload(Encoding.UTF8.GetString(body, 0, read));
+				content = string.Empty;
+			}
 			else
 				content = LedmRequest(parts[0], path, Encoding.UTF8.GetString(body, 0, read), out status, out location);
 
-			byte[] answer = Encoding.UTF8.GetBytes(content ?? string.Empty);
+			byte[] answer = image ?? Encoding.UTF8.GetBytes(content ?? string.Empty);
 			string header = "HTTP/1.1 " + (status ?? (content != null ? "200 OK" : "404 Not Found")) + "\r\n"
 				+ (location != null ? "Location: " + location + "\r\n" : string.Empty)
-				+ "Content-Type: text/xml; charset=utf-8\r\n"
+				+ "Content-Type: " + (image != null ? "image/tiff" : "text/xml; charset=utf-8") + "\r\n"
 				+ "Content-Length: " + answer.Length + "\r\n"
 				+ "Connection: close\r\n\r\n";
 			byte[] headerBytes = Encoding.ASCII.GetBytes(header);
@@ -225,22 +237,81 @@ namespace Printer
 		/// <summary>
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
-		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing; every
-		/// such element of every page takes the value. Unknown names are ignored.
+		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing, and an
+		/// element with an EntryID attribute named with its id, e.g.
+		/// "SpeedDialsSpeedDialEntry3Name" for the Name of phone book entry 3; every such element
+		/// of every page takes the value. Unknown names are ignored.
 		/// </summary>
 		private void ApplySettings(string form)
 		{
 			lock (pages)
 			{
-				foreach (string pair in form.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+				foreach (KeyValuePair<string, string> pair in FormPairs(form))
 				{
-					int eq = pair.IndexOf('=');
-					string name = Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq));
-					name = name.Substring(name.LastIndexOf('+') + 1);
-					string value = eq < 0 ? string.Empty : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
 					foreach (XmlDocument page in pages.Values)
-						SetElements(page.DocumentElement, string.Empty, name, value);
+						SetElements(page.DocumentElement, string.Empty, pair.Key, pair.Value);
 				}
+			}
+		}
+
+		private static List<KeyValuePair<string, string>> FormPairs(string form)
+		{
+			List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
+			foreach (string pair in form.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int eq = pair.IndexOf('=');
+				string name = Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq));
+				name = name.Substring(name.LastIndexOf('+') + 1);
+				string value = eq < 0 ? string.Empty : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+				pairs.Add(new KeyValuePair<string, string>(name, value));
+			}
+			return pairs;
+		}
+
+		/// <summary>The FaxJob of the FaxUpload page with this file handle, or null.</summary>
+		private XmlElement FaxJob(string handle)
+		{
+			return pages.ContainsKey("FaxUpload") ? (XmlElement)pages["FaxUpload"].SelectSingleNode("/FaxUpload/FaxJob[FileHandleID='" + handle + "']") : null;
+		}
+
+		/// <summary>
+		/// A received fax page that waits in memory (its job on the FaxUpload page holds it): the
+		/// placeholder image FaxPage.tif of the data folder. Null for any other page.
+		/// </summary>
+		private byte[] FaxPageImage(string handle, int pageNumber)
+		{
+			lock (pages)
+			{
+				XmlElement job = FaxJob(handle);
+				if (job == null || pageNumber < int.Parse(job["FirstPageInMemory"].InnerText) || pageNumber > int.Parse(job["LastPageInMemory"].InnerText))
+					return null;
+			}
+			return File.ReadAllBytes(faxPageFile);
+		}
+
+		/// <summary>
+		/// FaxUploaded=handle&amp;PageUploaded=n: the pages of that job up to n leave memory; a job
+		/// with no page left leaves the FaxUpload page.
+		/// </summary>
+		private void ConfirmFaxUpload(string form)
+		{
+			string handle = null;
+			int pageNumber = 0;
+			foreach (KeyValuePair<string, string> pair in FormPairs(form))
+			{
+				if (pair.Key == "FaxUploaded")
+					handle = pair.Value;
+				else if (pair.Key == "PageUploaded")
+					pageNumber = int.Parse(pair.Value);
+			}
+			lock (pages)
+			{
+				XmlElement job = handle != null ? FaxJob(handle) : null;
+				if (job == null)
+					return;
+				job["FirstPageInMemory"].InnerText = Math.Max(int.Parse(job["FirstPageInMemory"].InnerText), pageNumber + 1).ToString();
+				if (int.Parse(job["FirstPageInMemory"].InnerText) > int.Parse(job["LastPageInMemory"].InnerText))
+					job.ParentNode.RemoveChild(job);
 			}
 		}
 
@@ -251,7 +322,7 @@ namespace Printer
 				XmlElement element = child as XmlElement;
 				if (element == null)
 					continue;
-				string childPath = path + element.LocalName;
+				string childPath = path + element.LocalName + element.GetAttribute("EntryID");
 				if (childPath == name)
 					element.InnerText = value;
 				else if (name.StartsWith(childPath))

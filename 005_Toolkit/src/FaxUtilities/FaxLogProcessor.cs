@@ -200,6 +200,8 @@ namespace Toolkit.FaxUtilities
 		{
 			m_scrubberStarted = false;
 
+			// Limits given by the caller are the new ones; only stored limits yield to the registry.
+			bool storedLimits = (scrubLimits == null);
 			if (scrubLimits == null)
 			{
 				scrubLimits = (ScrubberLimits) PersistenceManager.GetObject(m_device.PortName, "faxLogScrubber");
@@ -227,7 +229,7 @@ namespace Toolkit.FaxUtilities
 			{
 				if ((scrubLimits.m_numMBytes != 0) || (scrubLimits.m_numDays != 0))
 				{
-					if (regKeyName != null)
+					if (storedLimits && regKeyName != null)
 					{
 						try
 						{
@@ -801,7 +803,8 @@ namespace Toolkit.FaxUtilities
                     StringBuilder persistPath = new StringBuilder(GetFaxDataPath(prodName));
                     persistPath.Append("_FaxLog.bin");
                     outputStream = new FileStream(persistPath.ToString(), FileMode.Create, FileAccess.Write, FileShare.None);
-                    outputFormatter.Serialize(outputStream, localFaxLog);
+                    // A copy: Mono cannot serialize the synchronized table itself.
+                    outputFormatter.Serialize(outputStream, new Hashtable(localFaxLog));
 				}
 				catch(System.Runtime.Serialization.SerializationException e)
 				{

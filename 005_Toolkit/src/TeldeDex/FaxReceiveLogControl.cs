@@ -219,7 +219,7 @@ namespace Toolkit.TeldeDex
             string path = m_docsList.GetDocumentFileName();
             string topicLink = m_docsList.GetTopicLink("FaxReceiveLog");
 
-            if (path != null || topicLink != null)
+            if (path != null && topicLink != null)
             {
                 Help.ShowHelp(this, path, HelpNavigator.TopicId, topicLink);               
             }
@@ -632,7 +632,7 @@ namespace Toolkit.TeldeDex
                             if (!File.Exists(path))
                             {
                                 cellData[6] = log.FileReference;
-                                FaxImageStyle.addFaxLink(log.TimeDate, path);
+                                FaxImageStyle.addFaxLink(GetTimeDate(log.TimeDate).ToLongDateString() + " " + GetTimeDate(log.TimeDate).ToLongTimeString(), path);
                                 // The read marker key is the long date plus the long time in the
                                 // current culture, and it must be built the same way in the
                                 // mouse-down handler. Changing the culture changes the key, so
@@ -738,6 +738,9 @@ namespace Toolkit.TeldeDex
 
         public virtual void RefreshSettings()
         {
+            // Without a fax log processor the page keeps its error (903).
+            if (m_faxLog == null)
+                return;
             Hashtable faxLogEntries = m_faxLog.GetFaxLog(true);
             string s = m_faxLog.LastError;
 

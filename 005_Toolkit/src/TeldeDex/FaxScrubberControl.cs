@@ -262,8 +262,8 @@ namespace Toolkit.TeldeDex
 			string helpFile = docList.GetDocumentFileName();
 			string helpLink = docList.GetTopicLink("FaxScrubber");
 
-			// Help opens when either the file or the topic is known.
-			if (helpFile != null || helpLink != null)
+			// Help opens when both the file and the topic are known.
+			if (helpFile != null && helpLink != null)
 			{
 				Help.ShowHelp(this, helpFile, HelpNavigator.TopicId, helpLink);
 			}
@@ -513,6 +513,9 @@ namespace Toolkit.TeldeDex
 		{
 			// get the log processor and try and grab the current limits
 			m_faxLog = (FaxLogProcessor)m_device["FaxLogProcessor"];
+			// Without a fax log processor the page keeps its error (903).
+			if (m_faxLog == null)
+				return;
 
 			// get the limits
 			ScrubberLimits limits = m_faxLog.ScrubberLimits;

@@ -155,7 +155,7 @@ namespace Toolkit.TeldeDex
 			DocumentationList docList = new DocumentationList(m_device);
 			string helpFileName = docList.GetDocumentFileName();
 			string sendLogTopic = docList.GetTopicLink("FaxSendLog");
-			if(helpFileName!=null || sendLogTopic!=null)
+			if(helpFileName!=null && sendLogTopic!=null)
 			Help.ShowHelp(this, helpFileName, HelpNavigator.TopicId, sendLogTopic);
 		}
 
@@ -534,6 +534,9 @@ namespace Toolkit.TeldeDex
 		#region IRefreshable members
 		public virtual void RefreshSettings()
 		{
+			// Without a fax log processor the page keeps its error (903).
+			if (m_faxLog == null)
+				return;
 			Hashtable faxLogEntries = m_faxLog.GetFaxLog(true);
 			string error = m_faxLog.LastError;
 			if (error == null)

@@ -416,9 +416,8 @@ namespace Toolkit.TeldeDex
             string hlpFilename = docList.GetDocumentFileName();
 
             string hlpTopicLink = docList.GetTopicLink("FaxTasks");
-            // Runs when either value is present, so one of them may be null when passed to
-            // ShowHelp.
-            if (hlpFilename != null || hlpTopicLink != null)
+            // Runs only when both values are present.
+            if (hlpFilename != null && hlpTopicLink != null)
             {
                 // This means that we are NOT using OOVReader: Online or PDF document.
                 Help.ShowHelp(this, hlpFilename, HelpNavigator.TopicId, hlpTopicLink);

@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Toolkit.AppTools;
+using Toolkit.FaxUtilities;
+using Toolkit.FrameworkTools;
+using Toolkit.TeldeDex;
+using Xunit;
+
+namespace Tests.Toolkit.Fax
+{
+	/// <summary>
+	/// The fax log pages and receive to PC, for the M100 printer stand-in: its device map makes the
+	/// fax log processor and the fax receiver, the pages get the start-up modules.
+	/// </summary>
+	public class FaxLogPagesTests : IClassFixture<M100Printer>, IDisposable
+	{
+		private M100Printer _printer;
+		private FaxModules _modules;
+
+		public FaxLogPagesTests(M100Printer printer)
+		{
+			_printer = printer;
+			_modules = new FaxModules(printer);
+		}
+
+		public void Dispose()
+		{
+			_modules.Dispose();
+		}
+
+		[Fact]
+		public void LogsShowThePrintersSentAndReceivedFaxesNewestFirst()
+		{
+			FaxSendLogControl sendLog = _modules.Show(new FaxSendLogControl(_printer.Device, _modules.Modules));
+			DataGrid sent = FaxModules.Find<DataGrid>(sendLog, "dataFaxSendLog");
+			FaxReceiveLogControl receiveLog = new FaxReceiveLogControl(_printer.Device, _modules.Modules);
+			DataGrid received = FaxModules.Find<DataGrid>(receiveLog, "dataFaxReceiveLog");
+
+			Assert.Null(sendLog.RetrieveError());
+			Assert.Equal(1, ((DataView)sent.DataSource).Count);
+			Assert.Equal("5550100", sent[0, 2]);
+			Assert.Equal(1, ((DataView)received.DataSource).Count);
+			Assert.Equal("5550142", received[0, 2]);
+			Assert.Equal("DateTime DESC", ((PersistedString)PersistenceManager.GetObject(_printer.Port, "sendSortOrder")).StringValue);
+			Assert.Equal("DateTime DESC", ((PersistedString)PersistenceManager.GetObject(_printer.Port, "receiveSortOrder")).StringValue);
+		}
+
+		[Fact]
+		public void ReceivedFaxIsUploadedAndOpensFromTheReceiveLog()
+		{
+			// the converter is found, as the code finds it, by its name in the current folder
+			string folder = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			Preferences.SetValue("DefaultsDirectory", AppDomain.CurrentDomain.BaseDirectory);
+			ManualResetEvent uploaded = new ManualResetEvent(false);
+			FaxLogEntry entry = null;
+			((IncomingFaxFactory)_printer.Device["FaxReceive"]).FaxUploaded += delegate(object sender, FaxUploadedEventArgs e)
+			{
+				entry = e.FaxLogEntry;
+				uploaded.Set();
+			};
+			try
+			{
+				FaxTasksControl tasks = _modules.Show(new FaxTasksControl(_printer.Device, _modules.Modules));
+				FaxModules.Find<RadioButton>(tasks, "rbReceiveFaxes").Checked = true;
+				FaxModules.Find<Button>(tasks, "applyButton").PerformClick();
+				Assert.True(uploaded.WaitOne(30000), "no fax was uploaded");
+			}
+			finally
+			{
+				Environment.CurrentDirectory = folder;
+			}
+
+			string fax = entry.FileReference + entry.FileName;
+			Assert.StartsWith("%PDF", File.ReadAllText(fax));
+			Assert.DoesNotContain("<FaxJob>", _printer.Server.GetPage("FaxUpload"));
+
+			FaxReceiveLogControl receiveLog = _modules.Show(new FaxReceiveLogControl(_printer.Device, _modules.Modules));
+			DataGrid received = FaxModules.Find<DataGrid>(receiveLog, "dataFaxReceiveLog");
+			System.Drawing.Rectangle view = received.GetCellBounds(0, 5);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(received,
+				new object[] { new MouseEventArgs(MouseButtons.Left, 1, view.X + view.Width / 2, view.Y + view.Height / 2, 0) });
+
+			// no viewer here: the toolbox shows the fax's address in its browser window
+			Form viewer = null;
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form.Text == fax)
+					viewer = form;
+			}
+			Assert.NotNull(viewer);
+			viewer.Dispose();
+		}
+	}
+}

@@ -259,7 +259,7 @@ namespace Toolkit.TeldeDex
         }
 
         /// <summary>
-        /// Returns the group entries in a comma-delimited list
+        /// Returns the group entries as the device's group mask (hex, entry 1 the high bit)
         /// </summary>
         public string GetGroupEntries()
         {

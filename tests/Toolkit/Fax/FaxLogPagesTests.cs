@@ -33,8 +33,9 @@ namespace Tests.Toolkit.Fax
 		}
 
 		[Fact]
-		public void LogsShowThePrintersSentAndReceivedFaxesNewestFirst()
+		public void LogsShowThePrintersSentAndReceivedFaxesInTheOrderKeptForThePort()
 		{
+			PersistenceManager.SetObject(_printer.Port, "receiveSortOrder", new PersistedString("JobNumber ASC"));
 			FaxSendLogControl sendLog = _modules.Show(new FaxSendLogControl(_printer.Device, _modules.Modules));
 			DataGrid sent = FaxModules.Find<DataGrid>(sendLog, "dataFaxSendLog");
 			FaxReceiveLogControl receiveLog = new FaxReceiveLogControl(_printer.Device, _modules.Modules);
@@ -45,8 +46,10 @@ namespace Tests.Toolkit.Fax
 			Assert.Equal("5550100", sent[0, 2]);
 			Assert.Equal(1, ((DataView)received.DataSource).Count);
 			Assert.Equal("5550142", received[0, 2]);
+			// newest first until an order is kept
+			Assert.Equal("DateTime DESC", ((DataView)sent.DataSource).Sort);
 			Assert.Equal("DateTime DESC", ((PersistedString)PersistenceManager.GetObject(_printer.Port, "sendSortOrder")).StringValue);
-			Assert.Equal("DateTime DESC", ((PersistedString)PersistenceManager.GetObject(_printer.Port, "receiveSortOrder")).StringValue);
+			Assert.Equal("JobNumber ASC", ((DataView)received.DataSource).Sort);
 		}
 
 		[Fact]

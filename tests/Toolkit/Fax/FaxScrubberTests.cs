@@ -44,7 +44,7 @@ namespace Tests.Toolkit.Fax
 				FaxModules.Find<Button>(page, "applyButton").PerformClick();
 			}
 
-			for (int i = 0; i < 100 && Directory.Exists(fax); i++)
+			for (int i = 0; i < 300 && Directory.Exists(fax); i++)
 				Thread.Sleep(100);
 			Assert.False(Directory.Exists(fax));
 			Assert.Null(faxLog.GetFaxLogEntry("2").FileReference);

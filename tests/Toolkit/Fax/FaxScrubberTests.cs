@@ -44,7 +44,8 @@ namespace Tests.Toolkit.Fax
 				FaxModules.Find<Button>(page, "applyButton").PerformClick();
 			}
 
-			for (int i = 0; i < 300 && Directory.Exists(fax); i++)
+			// the scrubber runs at once, on a thread of its own
+			for (int i = 0; i < 300 && (Directory.Exists(fax) || faxLog.GetFaxLogEntry("2").FileReference != null); i++)
 				Thread.Sleep(100);
 			Assert.False(Directory.Exists(fax));
 			Assert.Null(faxLog.GetFaxLogEntry("2").FileReference);

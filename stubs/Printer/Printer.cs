@@ -226,7 +226,9 @@ namespace Printer
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
 		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing; every
-		/// such element of every page takes the value. Unknown names are ignored.
+		/// such element of every page takes the value. A name that is no such path names the
+		/// elements of that name at any depth, e.g. "CalibrateTimer" for
+		/// PrintQuality/Calibration/CalibrateTimer. Unknown names are ignored.
 		/// </summary>
 		private void ApplySettings(string form)
 		{
@@ -238,14 +240,23 @@ namespace Printer
 					string name = Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq));
 					name = name.Substring(name.LastIndexOf('+') + 1);
 					string value = eq < 0 ? string.Empty : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+					bool found = false;
 					foreach (XmlDocument page in pages.Values)
-						SetElements(page.DocumentElement, string.Empty, name, value);
+						found |= SetElements(page.DocumentElement, string.Empty, name, value);
+					if (found || name.Length == 0)
+						continue;
+					foreach (XmlDocument page in pages.Values)
+					{
+						foreach (XmlElement element in page.DocumentElement.GetElementsByTagName(name))
+							element.InnerText = value;
+					}
 				}
 			}
 		}
 
-		private static void SetElements(XmlElement parent, string path, string name, string value)
+		private static bool SetElements(XmlElement parent, string path, string name, string value)
 		{
+			bool found = false;
 			foreach (XmlNode child in parent.ChildNodes)
 			{
 				XmlElement element = child as XmlElement;
@@ -253,10 +264,14 @@ namespace Printer
 					continue;
 				string childPath = path + element.LocalName;
 				if (childPath == name)
+				{
 					element.InnerText = value;
+					found = true;
+				}
 				else if (name.StartsWith(childPath))
-					SetElements(element, childPath, name, value);
+					found |= SetElements(element, childPath, name, value);
 			}
+			return found;
 		}
 
 		/// <summary>

@@ -103,7 +103,7 @@ namespace Toolkit.TeldeDex
                     textBox_AssetNumber.AccessibleName = _resourceMgr.GetString("res_Asset_Number");
                     label_AssetNumber.Text = _resourceMgr.GetString("res_Asset_Number") + _resourceMgr.GetString("res_colon");
                     label_AssetNumber.AccessibleName = _resourceMgr.GetString("res_Asset_Number");
-                    label_CompanyName.Text = _resourceMgr.GetString("res_Company_Name");
+                    label_CompanyName.Text = _resourceMgr.GetString("res_Company_Name") + _resourceMgr.GetString("res_colon");
                     label_CompanyName.AccessibleName = _resourceMgr.GetString("res_Company_Name");
                     textBox_CompanyName.Text = URLDecoder.Decode(_deviceInformation.CompanyName);
                     textBox_CompanyName.AccessibleName = _resourceMgr.GetString("res_Company_Name");
@@ -388,10 +388,11 @@ namespace Toolkit.TeldeDex
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            this._deviceInformation.DeviceDescription = textBox_DeviceDesc.Text;
-            this._deviceInformation.AssetNumber = textBox_AssetNumber.Text;
-            this._deviceInformation.CompanyName = textBox_CompanyName.Text;
-            this._deviceInformation.ContactPerson = textBox_ContactPerson.Text;
+            // The device keeps these fields URL-encoded, as the load decodes them.
+            this._deviceInformation.DeviceDescription = HttpUtility.UrlEncode(textBox_DeviceDesc.Text);
+            this._deviceInformation.AssetNumber = HttpUtility.UrlEncode(textBox_AssetNumber.Text);
+            this._deviceInformation.CompanyName = HttpUtility.UrlEncode(textBox_CompanyName.Text);
+            this._deviceInformation.ContactPerson = HttpUtility.UrlEncode(textBox_ContactPerson.Text);
 
             this._error = null;
             AppUtilities.SetDynamicXMLElements(_theDevice, _deviceInformation, true, out _error);

@@ -240,6 +240,10 @@ namespace Toolkit.TeldeDex
 				else
 				{
 					panel_Top.Controls.Remove(panel_Plain);
+					if(!refresh)
+					{
+						panel_Top.Height-=35;
+					}
 				}
 
 				if(_paperTypes.LightPaperTypeSpecified)
@@ -291,7 +295,11 @@ namespace Toolkit.TeldeDex
 				}
 				else
 				{
-					mainPanel.Controls.Remove(panel_Bond);
+					panel_Top.Controls.Remove(panel_Bond);
+					if(!refresh)
+					{
+						panel_Top.Height-=35;
+					}
 				}
 
 				if(_paperTypes.ColoredPaperTypeSpecified)
@@ -300,7 +308,11 @@ namespace Toolkit.TeldeDex
 				}
 				else
 				{
-					mainPanel.Controls.Remove(panel_Color);
+					panel_Top.Controls.Remove(panel_Color);
+					if(!refresh)
+					{
+						panel_Top.Height-=35;
+					}
 				}
 
 				if(_paperTypes.LetterheadPaperTypeSpecified)
@@ -309,7 +321,11 @@ namespace Toolkit.TeldeDex
 				}
 				else
 				{
-					mainPanel.Controls.Remove(panel_Letterhead);
+					panel_Top.Controls.Remove(panel_Letterhead);
+					if(!refresh)
+					{
+						panel_Top.Height-=35;
+					}
 				}
 
 				if(_paperTypes.PrepunchedPaperTypeSpecified)
@@ -318,7 +334,11 @@ namespace Toolkit.TeldeDex
 				}
 				else
 				{
-					mainPanel.Controls.Remove(panel_Prepunched);
+					panel_Top.Controls.Remove(panel_Prepunched);
+					if(!refresh)
+					{
+						panel_Top.Height-=35;
+					}
 				}
 
 				if(_paperTypes.PreprintedPaperTypeSpecified)
@@ -327,7 +347,11 @@ namespace Toolkit.TeldeDex
 				}
 				else
 				{
-					mainPanel.Controls.Remove(panel_Preprinted);
+					panel_Top.Controls.Remove(panel_Preprinted);
+					if(!refresh)
+					{
+						panel_Top.Height-=35;
+					}
 				}
 
 				if(_paperTypes.RecycledPaperTypeSpecified)

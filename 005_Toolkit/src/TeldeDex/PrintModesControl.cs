@@ -1717,11 +1717,9 @@ namespace Toolkit.TeldeDex
                 }
 
                 // Heavy Envelope Media
-                if (_printModes.HeavyEnvelopeMediaType != null)
+                if (_printModes.HeavyEnvelopeMediaTypeList != null)
                 {
-                    // Heavy envelope media: this row's visibility is decided by
-                    // HeavyEnvelopeMediaType, while its option lists come from
-                    // HeavyEnvelopeMediaTypeList.
+                    // Heavy envelope media: same row, list and flag rules as plain media.
                     this.label_HeavyEnvelope.Text = _rsm.GetString("HeavyEnvelopeMediaType");
                     this.label_HeavyEnvelope.AccessibleName = _rsm.GetString("HeavyEnvelopeMediaType");
                     if (_printModes.HeavyEnvelopeMediaType.FusingSpecified)

@@ -867,9 +867,8 @@ namespace Toolkit.TeldeDex
 					{
 					this.label_Fuser_Temp.Text = _rsm.GetString("FuserTempOptimize") + _resourceMgr.GetString("res_colon");
 					this._OptimizeEnabled = true;
-					// Unlike the On/Off rows, the choices here come from the device's own list.
-					// Apply sends the selected position, so the order of that list decides the
-					// values that are sent.
+					// Unlike the On/Off rows, the choices here come from the device's own list,
+					// and Apply sends the value the list gives the selected choice.
 					this._FuserTempMapper = _mapper.ProcessComboBoxList(this.comboBox_Fuser_Temp, 
 						this._printModes.FuserTempOptimize, 
 						this._printModes.FuserTempOptimizeList,
@@ -2093,12 +2092,13 @@ namespace Toolkit.TeldeDex
 
 		/// <summary>
 		/// Writes the shown settings back in three steps: print quality, then calibration, then
-		/// print modes. Later steps run even when an earlier one failed.
+		/// print modes. Later steps run even when an earlier one failed; the first error is kept.
 		/// </summary>
 		private void btnApply_Click(object sender, System.EventArgs e)
 			{
-			// Prime the error holder.
+			// Prime the error holder; stepError holds each later step's result.
 			_error = null;
+			string stepError;
 
 			#region Grayscale Printing
 			int RETIndex = this.combobox_RET.SelectedIndex;
@@ -2170,7 +2170,9 @@ namespace Toolkit.TeldeDex
 					}
 
 				// Set the elements...
-				AppUtilities.SetDynamicElements(_theDevice,theCollection,out _error);
+				AppUtilities.SetDynamicElements(_theDevice,theCollection,out stepError);
+				if(_error == null)
+					_error = stepError;
 				}
 			#endregion
 
@@ -2296,47 +2298,47 @@ namespace Toolkit.TeldeDex
 					this._printModes.ReTransferOptimize = (sbyte)this.comboBox_Re_transfer.SelectedIndex;
 
 				if( this._printModes.FuserTempOptimizeSpecified)
-					this._printModes.FuserTempOptimize = (sbyte)this.comboBox_Fuser_Temp.SelectedIndex;
+					this._printModes.FuserTempOptimize = (sbyte)this._FuserTempMapper[this.comboBox_Fuser_Temp.SelectedItem];
 
 				if( this._printModes.Tray1OptimizeSpecified)
-					this._printModes.Tray1Optimize = (sbyte)this.comboBox_Tray_1.SelectedIndex;
+					this._printModes.Tray1Optimize = (sbyte)this._Tray1Mapper[this.comboBox_Tray_1.SelectedItem];
 
 				if( this._printModes.BeltContactOptimizeSpecified)
-					this._printModes.BeltContactOptimize = (sbyte)this.comboBox_Belt_Contact.SelectedIndex;
+					this._printModes.BeltContactOptimize = (sbyte)this._BeltContactMapper[this.comboBox_Belt_Contact.SelectedItem];
 
 				if( this._printModes.TransferBeltSpecified)
-					this._printModes.TransferBelt = (sbyte)this.comboBox_TransferBelt.SelectedIndex;
+					this._printModes.TransferBelt = (sbyte)this._TransferBeltMapper[this.comboBox_TransferBelt.SelectedItem];
 
 				if( this._printModes.TransferBeltCleaningSpecified)
-					this._printModes.TransferBeltCleaning = (sbyte)this.comboBox_TransferBeltCleaning.SelectedIndex;
+					this._printModes.TransferBeltCleaning = (sbyte)this._TransferBeltCleaningMapper[this.comboBox_TransferBeltCleaning.SelectedItem];
 
 				if( this._printModes.TransferBeltCleaningVoltageSpecified)
-					this._printModes.TransferBeltCleaningVoltage = (sbyte)this.comboBox_TransferBeltCleaningVoltage.SelectedIndex;
+					this._printModes.TransferBeltCleaningVoltage = (sbyte)this._TransferBeltCleaningVoltageMapper[this.comboBox_TransferBeltCleaningVoltage.SelectedItem];
 
 				if( this._printModes.TransferBeltVoltageYSpecified)				
-					this._printModes.TransferBeltVoltageY = (sbyte)this.comboBox_TransferBeltVoltageY.SelectedIndex;
+					this._printModes.TransferBeltVoltageY = (sbyte)this._TransferBeltVoltageYMapper[this.comboBox_TransferBeltVoltageY.SelectedItem];
 					
 
 				if( this._printModes.TransferBeltVoltageMSpecified)
-					this._printModes.TransferBeltVoltageM = (sbyte)this.comboBox_TransferBeltVoltageM.SelectedIndex;
+					this._printModes.TransferBeltVoltageM = (sbyte)this._TransferBeltVoltageMMapper[this.comboBox_TransferBeltVoltageM.SelectedItem];
 
 				if( this._printModes.TransferBeltVoltageCSpecified)
-					this._printModes.TransferBeltVoltageC = (sbyte)this.comboBox_TransferBeltVoltageC.SelectedIndex;
+					this._printModes.TransferBeltVoltageC = (sbyte)this._TransferBeltVoltageCMapper[this.comboBox_TransferBeltVoltageC.SelectedItem];
 
 				if( this._printModes.TransferBeltVoltageKSpecified)
-					this._printModes.TransferBeltVoltageK = (sbyte)this.comboBox_TransferBeltVoltageK.SelectedIndex;
+					this._printModes.TransferBeltVoltageK = (sbyte)this._TransferBeltVoltageKMapper[this.comboBox_TransferBeltVoltageK.SelectedItem];
 
 
 				// Apply it all...
-				AppUtilities.SetDynamicXMLElements(this._theDevice,this._printModes,false, out _error);
+				AppUtilities.SetDynamicXMLElements(this._theDevice,this._printModes,false, out stepError);
+				if(_error == null)
+					_error = stepError;
 
 				}
 			#endregion
 
-			// Each write above replaces _error, so this check sees only the outcome of the last
-			// write that ran: the print modes when _OptimizeEnabled is set, otherwise calibration
-			// or print quality. On an error Apply stays enabled, so the same changes can be sent
-			// again.
+			// _error holds the first failed write, if any. On an error Apply stays enabled, so
+			// the same changes can be sent again.
 			if(_error == null)
 				{
 				// Flag the form as unchanged.

@@ -376,8 +376,8 @@ namespace Toolkit.TeldeDex
             }
 
             // - - - Wide A4 - - -
-            string SelectedWideA4 = (string)comboWideA4.SelectedItem;
-            bool wideA4Flag = SelectedWideA4.Equals("Yes");
+            // The choices are No, Yes (ProcessComboBoxBoolean "NoYes"), in the UI language.
+            bool wideA4Flag = (comboWideA4.SelectedIndex == 1);
 
             // Save changes to the device.
             _printSettings.WideA4 = wideA4Flag;

@@ -250,7 +250,7 @@ namespace Toolkit.TeldeDex
                         pnlSettings.Controls.Remove(pnlAutoContinue);
                         if (!refresh)
                         {
-                            this.pnlAutoContinue.Height -= 35;
+                            this.pnlSettings.Height -= 35;
                         }
                     }
 
@@ -275,7 +275,7 @@ namespace Toolkit.TeldeDex
                         pnlSettings.Controls.Remove(pnlSleepTimeout);
                         if (!refresh)
                         {
-                            this.pnlSleepTimeout.Height -= 35;
+                            this.pnlSettings.Height -= 35;
                         }
                     }
 
@@ -295,7 +295,7 @@ namespace Toolkit.TeldeDex
                         pnlSettings.Controls.Remove(pnlConnectionTimeout);
                         if (!refresh)
                         {
-                            this.pnlConnectionTimeout.Height -= 35;
+                            this.pnlSettings.Height -= 35;
                         }
                     }
 
@@ -311,7 +311,7 @@ namespace Toolkit.TeldeDex
                         pnlSettings.Controls.Remove(pnlFFPO);
                         if (!refresh)
                         {
-                            this.pnlFFPO.Height -= 35;
+                            this.pnlSettings.Height -= 35;
                         }
                     }
 
@@ -335,7 +335,7 @@ namespace Toolkit.TeldeDex
                         pnlSettings.Controls.Remove(pnlCartridgeOutOverride);
                         if (!refresh)
                         {
-                            this.pnlCartridgeOutOverride.Height -= 35;
+                            this.pnlSettings.Height -= 35;
                         }
                     }
                     // CartridgeLowThreshold
@@ -356,7 +356,7 @@ namespace Toolkit.TeldeDex
                         pnlSettings.Controls.Remove(pnlCartridgeLowThreshold);
                         if (!refresh)
                         {
-                            this.pnlCartridgeLowThreshold.Height -= 35;
+                            this.pnlSettings.Height -= 35;
                         }
                     }
                     // Auto-Resolution Reduction

@@ -53,7 +53,8 @@ namespace Toolkit.EWS.Xml
 	}
 
 	/// <summary>
-	/// An Off/On choice list. The page sends the position of the choice, so Off is 0 and On is 1.
+	/// An Off/On choice list. The page's On/Off rows send 0 for Off and 1 for On; the rows
+	/// filled from the list send the value it gives the choice.
 	/// </summary>
 	public class OffOnListDefinitions
 	{
@@ -62,8 +63,7 @@ namespace Toolkit.EWS.Xml
 	}
 
 	/// <summary>
-	/// The transfer belt choice lists. The page sends the position of the choice, so the values
-	/// run 0, 1, ... in field order.
+	/// The transfer belt choice lists: each element names a choice and holds the value sent for it.
 	/// </summary>
 	public class TransferBeltListDefinitions
 	{

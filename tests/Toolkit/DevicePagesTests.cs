@@ -29,6 +29,7 @@ namespace Tests.Toolkit
 	{
 		private readonly M100Printer _printer;
 		private readonly List<PrinterServer> _others = new List<PrinterServer>();
+		private readonly string _dir = Path.Combine(Path.GetTempPath(), "printers-" + Guid.NewGuid());
 
 		public DevicePagesTests(M100Printer printer)
 		{
@@ -39,6 +40,8 @@ namespace Tests.Toolkit
 		{
 			foreach (PrinterServer other in _others)
 				other.Stop();
+			if (Directory.Exists(_dir))
+				Directory.Delete(_dir, true);
 		}
 
 		[Fact]
@@ -371,7 +374,7 @@ namespace Tests.Toolkit
 		/// </summary>
 		private ClientDevice PrinterWithout(string pageName, string element)
 		{
-			string data = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid(), "data");
+			string data = Path.Combine(_dir, _others.Count.ToString(), "data");
 			Directory.CreateDirectory(data);
 			foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), "*.xml"))
 				File.Copy(file, Path.Combine(data, Path.GetFileName(file)));

@@ -222,6 +222,21 @@ namespace Printer
 			}
 		}
 
+		/// <summary>Sets the elements of that name at any depth of every page; false when there is none.</summary>
+		private bool SetByName(string name, string value)
+		{
+			bool taken = false;
+			foreach (XmlDocument page in pages.Values)
+			{
+				foreach (XmlElement element in page.DocumentElement.GetElementsByTagName(name))
+				{
+					element.InnerText = value;
+					taken = true;
+				}
+			}
+			return taken;
+		}
+
 		/// <summary>
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
@@ -240,23 +255,18 @@ namespace Printer
 					string name = Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq));
 					name = name.Substring(name.LastIndexOf('+') + 1);
 					string value = eq < 0 ? string.Empty : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
-					bool found = false;
+					bool taken = false;
 					foreach (XmlDocument page in pages.Values)
-						found |= SetElements(page.DocumentElement, string.Empty, name, value);
-					if (found || name.Length == 0)
-						continue;
-					foreach (XmlDocument page in pages.Values)
-					{
-						foreach (XmlElement element in page.DocumentElement.GetElementsByTagName(name))
-							element.InnerText = value;
-					}
+						taken |= SetElements(page.DocumentElement, string.Empty, name, value);
+					if (!taken)
+						taken = SetByName(name, value);
 				}
 			}
 		}
 
 		private static bool SetElements(XmlElement parent, string path, string name, string value)
 		{
-			bool found = false;
+			bool taken = false;
 			foreach (XmlNode child in parent.ChildNodes)
 			{
 				XmlElement element = child as XmlElement;
@@ -266,12 +276,12 @@ namespace Printer
 				if (childPath == name)
 				{
 					element.InnerText = value;
-					found = true;
+					taken = true;
 				}
 				else if (name.StartsWith(childPath))
-					found |= SetElements(element, childPath, name, value);
+					taken |= SetElements(element, childPath, name, value);
 			}
-			return found;
+			return taken;
 		}
 
 		/// <summary>

@@ -234,13 +234,30 @@ namespace Printer
 			}
 		}
 
+		/// <summary>Sets the elements of that name at any depth of every page; false when there is none.</summary>
+		private bool SetByName(string name, string value)
+		{
+			bool taken = false;
+			foreach (XmlDocument page in pages.Values)
+			{
+				foreach (XmlElement element in page.DocumentElement.GetElementsByTagName(name))
+				{
+					element.InnerText = value;
+					taken = true;
+				}
+			}
+			return taken;
+		}
+
 		/// <summary>
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
 		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing, and an
 		/// element with an EntryID attribute named with its id, e.g.
 		/// "SpeedDialsSpeedDialEntry3Name" for the Name of phone book entry 3; every such element
-		/// of every page takes the value. Unknown names are ignored.
+		/// of every page takes the value. A name that is no such path names the elements of that
+		/// name at any depth, e.g. "CalibrateTimer" for PrintQuality/Calibration/CalibrateTimer.
+		/// Unknown names are ignored.
 		/// </summary>
 		private void ApplySettings(string form)
 		{
@@ -248,8 +265,11 @@ namespace Printer
 			{
 				foreach (KeyValuePair<string, string> pair in FormPairs(form))
 				{
+					bool taken = false;
 					foreach (XmlDocument page in pages.Values)
-						SetElements(page.DocumentElement, string.Empty, pair.Key, pair.Value);
+						taken |= SetElements(page.DocumentElement, string.Empty, pair.Key, pair.Value);
+					if (!taken)
+						taken = SetByName(pair.Key, pair.Value);
 				}
 			}
 		}
@@ -315,8 +335,9 @@ namespace Printer
 			}
 		}
 
-		private static void SetElements(XmlElement parent, string path, string name, string value)
+		private static bool SetElements(XmlElement parent, string path, string name, string value)
 		{
+			bool taken = false;
 			foreach (XmlNode child in parent.ChildNodes)
 			{
 				XmlElement element = child as XmlElement;
@@ -324,10 +345,14 @@ namespace Printer
 					continue;
 				string childPath = path + element.LocalName + element.GetAttribute("EntryID");
 				if (childPath == name)
+				{
 					element.InnerText = value;
+					taken = true;
+				}
 				else if (name.StartsWith(childPath))
-					SetElements(element, childPath, name, value);
+					taken |= SetElements(element, childPath, name, value);
 			}
+			return taken;
 		}
 
 		/// <summary>

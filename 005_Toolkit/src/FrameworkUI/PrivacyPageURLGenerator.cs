@@ -360,6 +360,7 @@ namespace Toolkit.FrameworkUI
                      _region="emea";
                      _countrySubStr ="ua/uk/";
                     break;
+                case "gb":
                 case "uk":
                      _region="emea";
                      _countrySubStr ="uk/en/";

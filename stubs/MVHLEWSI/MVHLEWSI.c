@@ -2,6 +2,7 @@
  * Toolkit.Streams.MixedStreamInterface calls. The port name carries the printer's address,
  * "host:port" (port 80 when none is given); the tunnel is a TCP connection to it.
  * Every call returns 1 for success and 0 for failure; OpenEWS_W returns a handle, or 0. */
+#include <errno.h>
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -82,6 +83,8 @@ uint32_t WriteEWS(void *handle, const unsigned char *pData, uint32_t dwLength, u
 	while (done < dwLength)
 	{
 		ssize_t n = send(ch->fd, pData + done, dwLength - done, MSG_NOSIGNAL);
+		if (n < 0 && errno == EINTR)
+			continue;
 		if (n <= 0)
 			break;
 		done += (uint32_t)n;
@@ -99,7 +102,10 @@ uint32_t ReadEWS(void *handle, unsigned char *pData, uint32_t dwSize, uint32_t *
 	*dwReturned = 0;
 	if (ch == NULL)
 		return 0;
-	n = recv(ch->fd, pData, dwSize, 0);
+	/* a signal (Mono's garbage collector stops threads with them) is not a failure */
+	do
+		n = recv(ch->fd, pData, dwSize, 0);
+	while (n < 0 && errno == EINTR);
 	if (n < 0)
 		return 0;
 	*dwReturned = (uint32_t)n;

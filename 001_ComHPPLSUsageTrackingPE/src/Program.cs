@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Com.HP.App.HPTools.HPDebug;
+using HPDebug = Com.HP.App.HPTools.HPDebug;
 using Microsoft.VisualBasic.ApplicationServices;
 using Microsoft.Win32;
 using Com.HP.App.HPTools;
@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Application = System.Windows.Forms.Application;
 using Timer = System.Windows.Forms.Timer;
 using System.Threading;
+using Toolkit.AppTools;
 
 namespace Com.HP.PLS.UsageTracking.PE
 {
@@ -194,7 +195,7 @@ namespace Com.HP.PLS.UsageTracking.PE
                 _utMgr = new UsageTrackingManager();
                 SetPrefs(path);
                 _utMgr.InitializeTrackers(_marsWrapper);
-                UsageTrackingManager.ReSetWorkingSet();
+                AppUtilities.RefreshMemory();
             }
             catch (System.Runtime.InteropServices.COMException e)
             {
@@ -204,7 +205,7 @@ namespace Com.HP.PLS.UsageTracking.PE
 
         /// <summary>
         /// Counts a proxy once per matching opt-in entry. An entry counts only if it is opted in
-        /// and its folder contains "IXVEVO UT LEDM".
+        /// and its folder contains "HP UT LEDM".
         /// </summary>
         private Boolean IsOptedInAndConnected(OptInLoader loader, List<TrackerProxy> proxies)
         {
@@ -213,7 +214,7 @@ namespace Com.HP.PLS.UsageTracking.PE
 
             foreach (TrackerProxy proxy in proxies)
             {
-                if (proxy.ClientDevice.IsConnected)
+                if (proxy.ClientDevice.HasDeviceEstablishedConnection)
                 {
                     foreach (OptInLoader.OptInInformation oi in loader.Items)
                     {
@@ -258,12 +259,11 @@ namespace Com.HP.PLS.UsageTracking.PE
                 throw new HPUsageTrackingException("The directory - {0} - does not exist.", path);
             }
 
-            // Directory elements are set before the Preferences constructor runs, which may depend
-            // on them.
-            Preferences.SetElement("RootDirectory", path);
-            Preferences.SetElement("DefaultsDirectory", (path + "\\defaults"));
-            Preferences.SetElement("ProductsDirectory", (path + "\\products"));
-            new Preferences(path);
+            // Directory elements are set before the manifest is loaded into Preferences.
+            Preferences.SetValue("RootDirectory", path);
+            Preferences.SetValue("DefaultsDirectory", Path.Combine(path, "defaults"));
+            Preferences.SetValue("ProductsDirectory", Path.Combine(path, "products"));
+            Preferences.LoadXmlManifestValueList(path);
         }
 
         #endregion Methods, Private
@@ -274,7 +274,7 @@ namespace Com.HP.PLS.UsageTracking.PE
         {
             // An ini file under CommonApplicationData takes precedence; the registry is used only
             // when that file is absent.
-            String iniLocation = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"HP\Mars\usg.ini");
+            String iniLocation = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "HP", "Mars", "usg.ini");
             OptInLoader loader = null;
 
             // Initialize loader
@@ -311,7 +311,7 @@ namespace Com.HP.PLS.UsageTracking.PE
                 Disable();
             }
 
-            UsageTrackingManager.ReSetWorkingSet();
+            AppUtilities.RefreshMemory();
 
             return result;
         }

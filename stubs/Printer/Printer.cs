@@ -222,11 +222,28 @@ namespace Printer
 			}
 		}
 
+		/// <summary>Sets the elements of that name at any depth of every page; false when there is none.</summary>
+		private bool SetByName(string name, string value)
+		{
+			bool taken = false;
+			foreach (XmlDocument page in pages.Values)
+			{
+				foreach (XmlElement element in page.DocumentElement.GetElementsByTagName(name))
+				{
+					element.InnerText = value;
+					taken = true;
+				}
+			}
+			return taken;
+		}
+
 		/// <summary>
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
 		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing; every
-		/// such element of every page takes the value. Unknown names are ignored.
+		/// such element of every page takes the value. A name that is no such path names the
+		/// elements of that name at any depth, e.g. "CalibrateTimer" for
+		/// PrintQuality/Calibration/CalibrateTimer. Unknown names are ignored.
 		/// </summary>
 		private void ApplySettings(string form)
 		{
@@ -238,14 +255,18 @@ namespace Printer
 					string name = Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq));
 					name = name.Substring(name.LastIndexOf('+') + 1);
 					string value = eq < 0 ? string.Empty : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+					bool taken = false;
 					foreach (XmlDocument page in pages.Values)
-						SetElements(page.DocumentElement, string.Empty, name, value);
+						taken |= SetElements(page.DocumentElement, string.Empty, name, value);
+					if (!taken)
+						taken = SetByName(name, value);
 				}
 			}
 		}
 
-		private static void SetElements(XmlElement parent, string path, string name, string value)
+		private static bool SetElements(XmlElement parent, string path, string name, string value)
 		{
+			bool taken = false;
 			foreach (XmlNode child in parent.ChildNodes)
 			{
 				XmlElement element = child as XmlElement;
@@ -253,10 +274,14 @@ namespace Printer
 					continue;
 				string childPath = path + element.LocalName;
 				if (childPath == name)
+				{
 					element.InnerText = value;
+					taken = true;
+				}
 				else if (name.StartsWith(childPath))
-					SetElements(element, childPath, name, value);
+					taken |= SetElements(element, childPath, name, value);
 			}
+			return taken;
 		}
 
 		/// <summary>

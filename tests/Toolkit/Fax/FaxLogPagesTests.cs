@@ -58,7 +58,7 @@ namespace Tests.Toolkit.Fax
 			// the converter is found, as the code finds it, by its name in the current folder
 			string folder = Environment.CurrentDirectory;
 			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			Preferences.SetValue("DefaultsDirectory", AppDomain.CurrentDomain.BaseDirectory);
+			Preferences.SetValue("DefaultsDirectory", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaults"));
 			ManualResetEvent uploaded = new ManualResetEvent(false);
 			FaxLogEntry entry = null;
 			((IncomingFaxFactory)_printer.Device["FaxReceive"]).FaxUploaded += delegate(object sender, FaxUploadedEventArgs e)

@@ -26,6 +26,7 @@ namespace Printer
 		private readonly Dictionary<string, XmlDocument> resources = new Dictionary<string, XmlDocument>();
 		private int lastItem;
 		private readonly List<byte[]> jobs = new List<byte[]>();
+		private readonly List<string> commands = new List<string>();
 		private readonly string jobsFolder;
 		private TcpListener listener;
 		private int port;
@@ -64,6 +65,15 @@ namespace Printer
 		public List<byte[]> Jobs
 		{
 			get { lock (jobs) return new List<byte[]>(jobs); }
+		}
+
+		/// <summary>
+		/// The settings posted that no page holds, "name=value" in order: the printer's commands
+		/// (print an internal page, clean, calibrate), which it carries out and keeps no state of.
+		/// </summary>
+		public List<string> Commands
+		{
+			get { lock (pages) return new List<string>(commands); }
 		}
 
 		/// <summary>The current text of a page, or null for an unknown page.</summary>
@@ -226,7 +236,8 @@ namespace Printer
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
 		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing; every
-		/// such element of every page takes the value. Unknown names are ignored.
+		/// such element of every page takes the value. A name that no element has is a command,
+		/// kept in Commands.
 		/// </summary>
 		private void ApplySettings(string form)
 		{
@@ -238,14 +249,18 @@ namespace Printer
 					string name = Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq));
 					name = name.Substring(name.LastIndexOf('+') + 1);
 					string value = eq < 0 ? string.Empty : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
+					bool taken = false;
 					foreach (XmlDocument page in pages.Values)
-						SetElements(page.DocumentElement, string.Empty, name, value);
+						taken |= SetElements(page.DocumentElement, string.Empty, name, value);
+					if (!taken)
+						commands.Add(name + "=" + value);
 				}
 			}
 		}
 
-		private static void SetElements(XmlElement parent, string path, string name, string value)
+		private static bool SetElements(XmlElement parent, string path, string name, string value)
 		{
+			bool taken = false;
 			foreach (XmlNode child in parent.ChildNodes)
 			{
 				XmlElement element = child as XmlElement;
@@ -253,10 +268,14 @@ namespace Printer
 					continue;
 				string childPath = path + element.LocalName;
 				if (childPath == name)
+				{
 					element.InnerText = value;
+					taken = true;
+				}
 				else if (name.StartsWith(childPath))
-					SetElements(element, childPath, name, value);
+					taken |= SetElements(element, childPath, name, value);
 			}
+			return taken;
 		}
 
 		/// <summary>

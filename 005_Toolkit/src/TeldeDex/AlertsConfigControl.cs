@@ -620,6 +620,21 @@ namespace Toolkit.TeldeDex
 					DebugOutput.WriteLine("btnApply_Click <<" , TraceLevel.Verbose );
 					return;
 				}
+
+				try
+				{
+					iValue = popupChecked ? 1 : 0;
+					Registry.SetValue(strRegKey, "Popup_Alerts", iValue);
+					iValue = sysTrayChecked ? 1 : 0;
+					Registry.SetValue(strRegKey, "SysTray_Alerts", iValue);
+					iValue = deskTopChecked ? 1 : 0;
+					Registry.SetValue(strRegKey, "Desktop_Alerts", iValue);
+				}
+				catch (Exception exceptionFactory)
+				{
+					DebugOutput.WriteLine("AlertsConfigControl.btnApply_Click(): {0}", 
+						TraceLevel.Verbose, exceptionFactory.Message);
+				}
 			}
 
 			// New settings applied - disable Apply button
@@ -700,6 +715,27 @@ namespace Toolkit.TeldeDex
 						strRegKey,"Print_Alerts",0) == 0) ? false:true;
 					checkSupplyWarning.Checked = ((int)Registry.GetValue(
 						strRegKey,"Cartridge_Alerts",0) == 0) ? false:true;
+				}
+				catch (Exception exceptionFactory)
+				{
+					DebugOutput.WriteLine("AlertsConfigControl.btnApply_Click(): {0}", 
+						TraceLevel.Verbose, exceptionFactory.Message);
+				}
+			}
+
+			if (supportsAlertsShow)
+			{
+				checkAlertPopup.Checked = false;
+				checkAlertSysTray.Checked = false;
+				checkAlertDesktop.Checked = false;
+				try
+				{
+					checkAlertPopup.Checked = ((int)Registry.GetValue(
+						strRegKey,"Popup_Alerts",0) == 0) ? false:true;
+					checkAlertSysTray.Checked = ((int)Registry.GetValue(
+						strRegKey,"SysTray_Alerts",0) == 0) ? false:true;
+					checkAlertDesktop.Checked = ((int)Registry.GetValue(
+						strRegKey,"Desktop_Alerts",0) == 0) ? false:true;
 				}
 				catch (Exception exceptionFactory)
 				{

@@ -246,8 +246,8 @@ namespace Toolkit.TeldeDex
 
             else
             {
-                if ( !view.ValueList.Contains( "SendSensorTestPage" ) ||
-                    !(bool)view.ValueList["SendSensorTestPage"] )
+                if ( view.ValueList.Contains( "SendSensorTestPage" ) &&
+                    (bool)view.ValueList["SendSensorTestPage"] )
                 {
                     _SendSensorTestPagePJL = true;
                 }
@@ -305,8 +305,8 @@ namespace Toolkit.TeldeDex
 
             try
             {
-               buildDir = (string)Microsoft.Win32.Registry.GetValue( "HKEY_LOCAL_MACHINE\\SOFTWARE\\MellaDor\\BCM", "ProgramDir", string.Empty );
-               progName = (string)Microsoft.Win32.Registry.GetValue( "HKEY_LOCAL_MACHINE\\SOFTWARE\\MellaDor\\BCM", "ProgramName", string.Empty );
+               buildDir = (string)Microsoft.Win32.Registry.GetValue( Toolkit.AppConstants.IMyLogoConstants.MyLogoRegPath, "ProgramDir", string.Empty );
+               progName = (string)Microsoft.Win32.Registry.GetValue( Toolkit.AppConstants.IMyLogoConstants.MyLogoRegPath, "ProgramName", string.Empty );
             }
             catch
             {
@@ -1149,8 +1149,8 @@ namespace Toolkit.TeldeDex
                 string progName = null;
                 try
                 {
-                    installDir = (string)Microsoft.Win32.Registry.GetValue( "HKEY_LOCAL_MACHINE\\SOFTWARE\\MellaDor\\BCM", "ProgramDir", string.Empty );
-                    progName = (string)Microsoft.Win32.Registry.GetValue( "HKEY_LOCAL_MACHINE\\SOFTWARE\\MellaDor\\BCM", "ProgramName", string.Empty );
+                    installDir = (string)Microsoft.Win32.Registry.GetValue( Toolkit.AppConstants.IMyLogoConstants.MyLogoRegPath, "ProgramDir", string.Empty );
+                    progName = (string)Microsoft.Win32.Registry.GetValue( Toolkit.AppConstants.IMyLogoConstants.MyLogoRegPath, "ProgramName", string.Empty );
                 }
                 catch
                 {
@@ -1163,7 +1163,7 @@ namespace Toolkit.TeldeDex
                 // ExecuteFileFromPath, which shows its own message.
                 if ( installDir != null || progName != null )
                 {
-                    ExecuteFileFromPath( installDir + "\\" + progName );
+                    ExecuteFileFromPath( installDir + Path.DirectorySeparatorChar + progName );
                 }
                 else
                 {

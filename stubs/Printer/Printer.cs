@@ -232,11 +232,28 @@ namespace Printer
 			}
 		}
 
+		/// <summary>Sets the elements of that name at any depth of every page; false when there is none.</summary>
+		private bool SetByName(string name, string value)
+		{
+			bool taken = false;
+			foreach (XmlDocument page in pages.Values)
+			{
+				foreach (XmlElement element in page.DocumentElement.GetElementsByTagName(name))
+				{
+					element.InnerText = value;
+					taken = true;
+				}
+			}
+			return taken;
+		}
+
 		/// <summary>
 		/// Applies a form body of name=value pairs. A name (after the prefix the client puts before
 		/// it, up to a '+') is the path of an element below its page's root with the element
 		/// names joined, e.g. "PlainMediaTypeFusing" for PrintModes/PlainMediaType/Fusing; every
-		/// such element of every page takes the value. A name that no element has is a command,
+		/// such element of every page takes the value. A name that is no such path names the
+		/// elements of that name at any depth, e.g. "CalibrateTimer" for
+		/// PrintQuality/Calibration/CalibrateTimer. A name that no element has is a command,
 		/// kept in Commands.
 		/// </summary>
 		private void ApplySettings(string form)
@@ -252,6 +269,8 @@ namespace Printer
 					bool taken = false;
 					foreach (XmlDocument page in pages.Values)
 						taken |= SetElements(page.DocumentElement, string.Empty, name, value);
+					if (!taken)
+						taken = SetByName(name, value);
 					if (!taken)
 						commands.Add(name + "=" + value);
 				}

@@ -83,7 +83,6 @@ namespace Tests.Toolkit
 		public void PrintQualityPageSendsThePjlStringOnlyWhenTheFlagSaysSo(bool sendSensorTestPage)
 		{
 			ViewProcessor view = (ViewProcessor)_printer.Device["ViewProcessor"];
-			view.ValueList["ShowPQTroubleshooting"] = true;
 			view.ValueList["SendSensorTestPage"] = sendSensorTestPage;
 			Troubleshooting page = new Troubleshooting(_printer.Device);
 			int commands = _printer.Server.Commands.Count;

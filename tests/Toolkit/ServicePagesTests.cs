@@ -44,7 +44,8 @@ namespace Tests.Toolkit
 		public void AlertChoicesAreStoredAndReadBack(bool printing, bool supply, bool popup, bool sysTray, bool desktop, string refusal)
 		{
 			string key = (string)_printer.Device["suppliesWarningAlertREG"];
-			Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1), false);
+			key = key.Substring(key.IndexOf('\\') + 1);
+			Registry.CurrentUser.DeleteSubKeyTree(key, false);
 			AlertsConfigControl page = new AlertsConfigControl(_printer.Device);
 			page.RefreshSettings();
 			string[] boxes = { "checkPrintingError", "checkSupplyWarning", "checkAlertPopup", "checkAlertSysTray", "checkAlertDesktop" };
@@ -71,6 +72,7 @@ namespace Tests.Toolkit
 				Assert.True(Field<Button>(page, "btnApply").Enabled);
 				Assert.Equal(new string[] { "res_page_changes_not_saved" }, Answer(() => Assert.False(page.SwitchToNextPage()), false));
 			}
+			Registry.CurrentUser.DeleteSubKeyTree(key, false);
 		}
 
 		/// <summary>

@@ -1,7 +1,7 @@
 // Stand-in for a network printer (there is none here): its embedded web server, which serves the
-// XML pages /ssi/<Page>.xml and takes settings posted to /ssi/xml_config.html, its LEDM resources
-// (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw print port
-// (JetDirect style), all on one TCP port of 127.0.0.1.
+// XML pages /ssi/<Page>.xml and takes settings and commands posted to /ssi/xml_config.html, its
+// LEDM resources (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw
+// print port (JetDirect style), all on one TCP port of 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.IO;

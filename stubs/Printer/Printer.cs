@@ -1,8 +1,8 @@
 // Stand-in for a network printer (there is none here): its embedded web server, which serves the
-// XML pages /ssi/<Page>.xml and takes settings posted to /ssi/xml_config.html, the received fax
-// pages waiting in its memory (/RFA/RCV_FAX/<handle>/<page>, confirmed by /ssi/set_config.html),
-// its LEDM resources (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw
-// print port (JetDirect style), all on one TCP port of 127.0.0.1.
+// XML pages /ssi/<Page>.xml and takes settings and commands posted to /ssi/xml_config.html, the
+// received fax pages waiting in its memory (/RFA/RCV_FAX/<handle>/<page>, confirmed by
+// /ssi/set_config.html), its LEDM resources (/DevMgmt/DiscoveryTree.xml and what it lists) with
+// their events, and its raw print port (JetDirect style), all on one TCP port of 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +27,7 @@ namespace Printer
 		private readonly Dictionary<string, XmlDocument> resources = new Dictionary<string, XmlDocument>();
 		private int lastItem;
 		private readonly List<byte[]> jobs = new List<byte[]>();
+		private readonly List<string> commands = new List<string>();
 		private readonly string jobsFolder;
 		private readonly string faxPageFile;
 		private TcpListener listener;
@@ -67,6 +68,15 @@ namespace Printer
 		public List<byte[]> Jobs
 		{
 			get { lock (jobs) return new List<byte[]>(jobs); }
+		}
+
+		/// <summary>
+		/// The settings posted that no page holds, "name=value" in order: the printer's commands
+		/// (print an internal page, clean, calibrate), which it carries out and keeps no state of.
+		/// </summary>
+		public List<string> Commands
+		{
+			get { lock (pages) return new List<string>(commands); }
 		}
 
 		/// <summary>The current text of a page, or null for an unknown page.</summary>
@@ -257,7 +267,7 @@ namespace Printer
 		/// "SpeedDialsSpeedDialEntry3Name" for the Name of phone book entry 3; every such element
 		/// of every page takes the value. A name that is no such path names the elements of that
 		/// name at any depth, e.g. "CalibrateTimer" for PrintQuality/Calibration/CalibrateTimer.
-		/// Unknown names are ignored.
+		/// A name that no element has is a command, kept in Commands.
 		/// </summary>
 		private void ApplySettings(string form)
 		{
@@ -270,6 +280,8 @@ namespace Printer
 						taken |= SetElements(page.DocumentElement, string.Empty, pair.Key, pair.Value);
 					if (!taken)
 						taken = SetByName(pair.Key, pair.Value);
+					if (!taken)
+						commands.Add(pair.Key + "=" + pair.Value);
 				}
 			}
 		}

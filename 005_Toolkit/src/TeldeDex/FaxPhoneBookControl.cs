@@ -94,6 +94,7 @@ namespace Toolkit.TeldeDex
 			// mainPanel
 			// 
 			resources.ApplyResources(this.mainPanel, "mainPanel");
+			this.mainPanel.BackColor = System.Drawing.Color.White;
 			this.mainPanel.Controls.Add(this.lstViewPhoneBook);
 			this.mainPanel.Controls.Add(this.pnlBottom);
 			this.mainPanel.Controls.Add(this.lblPhoneBook);

@@ -62,7 +62,9 @@ namespace Toolkit
 			pleaseWait.Show();
 			pleaseWait.Refresh();
 
-			Preferences.SetValue("GlobalStrings", new StringFactory("GlobalStrings", CultureInfo.CurrentUICulture.ToString()));
+			// a system that names no language (the invariant culture) gets English
+			string locale = CultureInfo.CurrentUICulture.Name;
+			Preferences.SetValue("GlobalStrings", new StringFactory("GlobalStrings", locale.Length > 0 ? locale : "en-US"));
 
 			_modules["Enumeration"] = new DeviceEnumList();
 			_modules["MasterPollingSwitch"] = new DevicePollingMasterSwitchManager();

@@ -33,7 +33,7 @@ namespace Tests.Toolkit
 		public void StartsOnTheStatusPageAndTakesTheArgumentsOfLaterStarts()
 		{
 			int step = 0;
-			bool shutDown = false;
+			DateTime shutDownSent = DateTime.MinValue;
 			string status = null, answer = null, last = null;
 			DateTime deadline = DateTime.Now.AddSeconds(90);
 			using (Timer driver = new Timer())
@@ -68,9 +68,11 @@ namespace Tests.Toolkit
 						box.AcceptButton.PerformClick();
 						step = 4;
 					}
-					if ((step == 4 || DateTime.Now > deadline) && !shutDown)
+					// a later start that finds no listener in time (Mono's gives it 200 ms) runs as a
+					// first start, which ignores /shutdown: it is sent again after a while
+					if ((step == 4 || DateTime.Now > deadline) && DateTime.Now > shutDownSent.AddSeconds(5))
 					{
-						shutDown = true;
+						shutDownSent = DateTime.Now;
 						Preferences.SetValue("TestHarness", this);
 						Program.Main(new string[] { "/shutdown" });
 					}

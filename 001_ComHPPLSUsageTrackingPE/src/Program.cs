@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using HPDebug = Com.HP.App.HPTools.HPDebug;
 using Microsoft.VisualBasic.ApplicationServices;
@@ -214,7 +215,7 @@ namespace Com.HP.PLS.UsageTracking.PE
 
             foreach (TrackerProxy proxy in proxies)
             {
-                if (proxy.ClientDevice.HasDeviceEstablishedConnection)
+                if (proxy.ClientDevice.IsConnected)
                 {
                     foreach (OptInLoader.OptInInformation oi in loader.Items)
                     {
@@ -264,6 +265,11 @@ namespace Com.HP.PLS.UsageTracking.PE
             Preferences.SetValue("DefaultsDirectory", Path.Combine(path, "defaults"));
             Preferences.SetValue("ProductsDirectory", Path.Combine(path, "products"));
             Preferences.LoadXmlManifestValueList(path);
+
+            // The device list's string mappers read the string table; a system that names no
+            // language gets English, as in the toolbox.
+            String locale = CultureInfo.CurrentUICulture.Name;
+            Preferences.SetValue("GlobalStrings", new StringFactory("GlobalStrings", locale.Length > 0 ? locale : "en-US"));
         }
 
         #endregion Methods, Private

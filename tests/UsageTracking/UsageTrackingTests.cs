@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Com.HP.PLS.UsageTracking.PE;
 using Microsoft.Win32;
 using Printer;
@@ -108,6 +111,28 @@ namespace Tests.UsageTracking
 
 			Assert.Equal(exits, _tracked.Host.ShouldExit());
 		}
+
+		/// <summary>
+		/// The check asks the printer at the time of the check: once it stops answering, the
+		/// tracker exits.
+		/// </summary>
+		[Fact]
+		public void ShouldExitOnceTheTrackedPrinterStopsAnswering()
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(TrackedPrinter.IniFile));
+			File.WriteAllText(TrackedPrinter.IniFile, "[CNB1M10042]\nOptIn=1\nDataFolder=" + TrackedPrinter.DataFolder);
+			Assert.False(_tracked.Host.ShouldExit());
+
+			_tracked.Printer.Stop();
+			try
+			{
+				Assert.True(_tracked.Host.ShouldExit());
+			}
+			finally
+			{
+				_tracked.Printer.Start();
+			}
+		}
 	}
 
 	public class UsageTrackingStartTests
@@ -133,13 +158,70 @@ namespace Tests.UsageTracking
 			}
 		}
 
-		private static Process Start(string args)
+		/// <summary>
+		/// Starts the tracker from a folder below the tests' folder, which is then its root (it
+		/// holds the toolbox's data).
+		/// </summary>
+		private static Process Start(string args, string printers = null)
 		{
-			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UsageTracking.exe") + "\" " + args);
+			string bin = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tracker")).FullName;
+			foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+				File.Copy(file, Path.Combine(bin, Path.GetFileName(file)), true);
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "UsageTracking.exe") + "\" " + args);
 			info.UseShellExecute = false;
 			info.EnvironmentVariables["MARS_INSTALLED"] = "1";
 			info.EnvironmentVariables.Remove("TOOLKIT_PRINTERS");
+			if (printers != null)
+			{
+				info.EnvironmentVariables["TOOLKIT_PRINTERS"] = printers;
+				info.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Out";
+				info.RedirectStandardOutput = true;
+			}
 			return Process.Start(info);
+		}
+
+		/// <summary>
+		/// A printer that was not connected at the start and comes online later is seen by the
+		/// device list (its fax log is read, with the tracker's string table), and the tracker keeps
+		/// running.
+		/// </summary>
+		[Fact]
+		public void PrinterComingOnlineLaterKeepsTheTrackerRunning()
+		{
+			string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+			PrinterServer online = new PrinterServer(0, data);
+			online.Start();
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			PrinterServer later = new PrinterServer(((IPEndPoint)free.LocalEndpoint).Port, data);
+			free.Stop();
+			string printers = Path.GetTempFileName();
+			File.WriteAllText(printers, "M100a|M100 PCL|127.0.0.1:" + online.Port + "\nM100c|M100 PCL|127.0.0.1:" + later.Port + "\n");
+			ManualResetEvent notConnected = new ManualResetEvent(false);
+			Process running = Start("", printers);
+			try
+			{
+				running.OutputDataReceived += delegate(object sender, DataReceivedEventArgs e)
+				{
+					if (e.Data != null && e.Data.Contains("Not tracking M100c"))
+						notConnected.Set();
+				};
+				running.BeginOutputReadLine();
+				Assert.True(notConnected.WaitOne(60000));
+
+				later.Start();
+				Assert.False(running.WaitForExit(15000));
+			}
+			finally
+			{
+				Start("/stop").WaitForExit(30000);
+				if (!running.WaitForExit(30000))
+					running.Kill();
+				online.Stop();
+				if (notConnected.WaitOne(0))
+					later.Stop();
+				File.Delete(printers);
+			}
 		}
 
 		/// <summary>

@@ -281,6 +281,15 @@ namespace Toolkit.DeviceEnumeration
 		}
 
 		/// <summary>
+		/// Whether the device answers now: its product information is read again, and the cached
+		/// one is kept.
+		/// </summary>
+		public bool IsConnected
+		{
+			get { return RetrieveProductInfo() != null; }
+		}
+
+		/// <summary>
 		/// Retrieve the productInfo XML Object from the dynamic device data
 		/// </summary>
 		protected ProductInformation RetrieveProductInfo()

@@ -4,25 +4,25 @@ using System.Xml.Serialization;
 // keeps the device's text.
 namespace Com.HP.HPXML.DD.DDFax
 {
-	public class ProductFeatures { [XmlText] public string Value { get; set; } }
+    public class ProductFeatures { [XmlText] public string Value { get; set; } }
 
-	public class FaxResolution { [XmlText] public string Value { get; set; } }
+    public class FaxResolution { [XmlText] public string Value { get; set; } }
 
-	public class SendGlassSize { [XmlText] public string Value { get; set; } }
+    public class SendGlassSize { [XmlText] public string Value { get; set; } }
 
-	public class DialingMode { [XmlText] public string Value { get; set; } }
+    public class DialingMode { [XmlText] public string Value { get; set; } }
 
-	public class ReceiveAnswerMode { [XmlText] public string Value { get; set; } }
+    public class ReceiveAnswerMode { [XmlText] public string Value { get; set; } }
 
-	public class ReceiveDistinctiveRing { [XmlText] public string Value { get; set; } }
+    public class ReceiveDistinctiveRing { [XmlText] public string Value { get; set; } }
 
-	public class SystemSpeed { [XmlText] public string Value { get; set; } }
+    public class SystemSpeed { [XmlText] public string Value { get; set; } }
 
-	public class SystemAutoPrintT30Trace { [XmlText] public string Value { get; set; } }
+    public class SystemAutoPrintT30Trace { [XmlText] public string Value { get; set; } }
 
-	public class SystemAutoPrintConfirmation { [XmlText] public string Value { get; set; } }
+    public class SystemAutoPrintConfirmation { [XmlText] public string Value { get; set; } }
 
-	public class SystemAutoPrintError { [XmlText] public string Value { get; set; } }
+    public class SystemAutoPrintError { [XmlText] public string Value { get; set; } }
 
-	public class BlockedFaxMatch { [XmlText] public string Value { get; set; } }
+    public class BlockedFaxMatch { [XmlText] public string Value { get; set; } }
 }

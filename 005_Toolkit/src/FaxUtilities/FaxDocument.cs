@@ -3,7 +3,14 @@ using System.Collections;
 using System.Web;
 using System.IO;
 
+using AxSHDocVw;
+using SHDocVw;
+
+using Tools.Settings;
+using Tools.Devices;
 using Tools.Utilities;
+using Tools.Logger;
+using Tools.Net;
 using Toolkit.DeviceEnumeration;
 using Toolkit.AppTools;
 

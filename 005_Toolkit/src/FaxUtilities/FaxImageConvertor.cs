@@ -3,6 +3,7 @@ using System.Text;
 using System.Collections;
 
 using Tools.Utilities;
+using Tools.Net;
 using Toolkit.AppTools;
 
 namespace Toolkit.FaxUtilities

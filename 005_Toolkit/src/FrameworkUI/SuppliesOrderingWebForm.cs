@@ -133,7 +133,7 @@ namespace Toolkit.FrameworkUI
 			return oldFormData;
 		}//getFormData()
 
-		public new void Show()
+		public void Show()
 		{
 	
 			// A non-null _errorMsg came from getFormData and holds a numeric error code that is

@@ -260,6 +260,21 @@ namespace Tests.Ledm
 		}
 
 		/// <summary>
+		/// A jam alert's clear-access location is shown as the device's value.
+		/// </summary>
+		[Fact]
+		public void JamAlertGivesItsClearAccessLocation()
+		{
+			using (LedmPrinter printer = new LedmPrinter())
+			{
+				DeviceStatusPageElementMapper page = StatusPage(printer, Alert("Paper_Jam", "Critical",
+					"<ad:AlertDetailsJamLocation>In_the_device</ad:AlertDetailsJamLocation><ad:AlertDetailsJamClearAccessLocation>Rear_Door</ad:AlertDetailsJamClearAccessLocation>"));
+
+				Assert.Equal("Rear_Door", page.AlertTable[0].alertDetails[1]._alertDetailsData.ToString());
+			}
+		}
+
+		/// <summary>
 		/// The colour-usage page reads the job log and the product; clearing deletes the log at the
 		/// address its capabilities give. A device without the log refuses the page by name.
 		/// </summary>

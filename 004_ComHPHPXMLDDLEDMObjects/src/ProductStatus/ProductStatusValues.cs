@@ -278,7 +278,7 @@ namespace Com.HP.HPXML.DD.LEDMObjects.ProductStatus
 
     public class StringId { [XmlText] public string Value { get; set; } }
 
-    public class AlertDetailsJamClearAccessLocation { [XmlText] public string Value { get; set; } }
+    public class AlertDetailsJamClearAccessLocation { [XmlText] public string Value { get; set; } public override string ToString() { return Value; } }
 
     public class AlertDetailsOutputBin { [XmlText] public string Value { get; set; } }
 }

@@ -213,7 +213,8 @@ namespace Tests.Ledm
 
 		/// <summary>
 		/// The status page shows the device's status messages and its alerts, the most important
-		/// first, with their details as UI values (error codes as text), and its consumables.
+		/// first, with their details as UI values (error codes as text, a clear-access location as the
+		/// device's value), and its consumables.
 		/// </summary>
 		[Fact]
 		public void DeviceStatusPageGivesMessagesAlertsAndSupplies()
@@ -224,7 +225,7 @@ namespace Tests.Ledm
 					"<ConsumableConfigCap xmlns='" + Ledm + "consumableconfigcap/2007/11/19' xmlns:dd='" + Dd + "'><ConsumableInfoCap><ConsumableLabelCodeSupport>"
 					+ "<dd:ConsumableLabelCode>K</dd:ConsumableLabelCode><dd:ConsumableLabelCode>C</dd:ConsumableLabelCode></ConsumableLabelCodeSupport></ConsumableInfoCap></ConsumableConfigCap>");
 				DeviceStatusPageElementMapper page = StatusPage(printer,
-					Alert("Paper_Jam", "Critical", "<ad:AlertDetailsJamLocation>In_the_device</ad:AlertDetailsJamLocation><ad:AlertDetailsUserAction>Load_Media</ad:AlertDetailsUserAction>")
+					Alert("Paper_Jam", "Critical", "<ad:AlertDetailsJamLocation>In_the_device</ad:AlertDetailsJamLocation><ad:AlertDetailsJamClearAccessLocation>Rear_Door</ad:AlertDetailsJamClearAccessLocation><ad:AlertDetailsUserAction>Load_Media</ad:AlertDetailsUserAction>")
 					+ Alert("Cartridge_Low", "Warning", "<ad:AlertDetailsErrorCode>12.34</ad:AlertDetailsErrorCode><ad:AlertDetailsErrorCode>56</ad:AlertDetailsErrorCode>"));
 
 				AlertTableData[] alerts = page.AlertTable;
@@ -235,7 +236,8 @@ namespace Tests.Ledm
 				Assert.Equal("12.34, 56", alerts[0].alertDetails[0]._alertDetailsData);
 				Assert.Equal(UiElementMapper.UiProductStatusAlertID.Paper_Jam, alerts[1].AlertID);
 				Assert.Equal(UiElementMapper.UiJamLocation.In_the_device, alerts[1].alertDetails[0]._alertDetailsData);
-				Assert.Equal(UiElementMapper.UiAlertDetailsUserAction.Load_Media, alerts[1].alertDetails[1]._alertDetailsData);
+				Assert.Equal("Rear_Door", alerts[1].alertDetails[1]._alertDetailsData.ToString());
+				Assert.Equal(UiElementMapper.UiAlertDetailsUserAction.Load_Media, alerts[1].alertDetails[2]._alertDetailsData);
 				Assert.Equal(UiElementMapper.UiConsumableLabelCodes.Cartridge_C, page.SuppliesStatus[1].LabelCode);
 			}
 		}
@@ -256,21 +258,6 @@ namespace Tests.Ledm
 				Assert.Equal(uiTray, details[0]._alertDetailsData);
 				Assert.Equal(uiSize, details[1]._alertDetailsData);
 				Assert.Null(page.SuppliesStatus);
-			}
-		}
-
-		/// <summary>
-		/// A jam alert's clear-access location is shown as the device's value.
-		/// </summary>
-		[Fact]
-		public void JamAlertGivesItsClearAccessLocation()
-		{
-			using (LedmPrinter printer = new LedmPrinter())
-			{
-				DeviceStatusPageElementMapper page = StatusPage(printer, Alert("Paper_Jam", "Critical",
-					"<ad:AlertDetailsJamLocation>In_the_device</ad:AlertDetailsJamLocation><ad:AlertDetailsJamClearAccessLocation>Rear_Door</ad:AlertDetailsJamClearAccessLocation>"));
-
-				Assert.Equal("Rear_Door", page.AlertTable[0].alertDetails[1]._alertDetailsData.ToString());
 			}
 		}
 

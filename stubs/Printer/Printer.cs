@@ -1,13 +1,17 @@
 // Stand-in for a network printer (there is none here): its embedded web server, which serves the
-// XML pages /ssi/<Page>.xml and takes settings and commands posted to /ssi/xml_config.html, the
-// received fax pages waiting in its memory (/RFA/RCV_FAX/<handle>/<page>, confirmed by
-// /ssi/set_config.html), its LEDM resources (/DevMgmt/DiscoveryTree.xml and what it lists) with
-// their events, and its raw print port (JetDirect style), all on one TCP port of 127.0.0.1.
+// XML pages /ssi/<Page>.xml (Notifications computed from its state) and takes settings and
+// commands posted to /ssi/xml_config.html, the received fax pages waiting in its memory
+// (/RFA/RCV_FAX/<handle>/<page>, confirmed by /ssi/set_config.html; FaxNumber=... posted to
+// /standin/fax makes a fax arrive), its LEDM resources
+// (/DevMgmt/DiscoveryTree.xml and what it lists) with their events, and its raw print port
+// (JetDirect style), all on one TCP port of 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -83,7 +87,52 @@ namespace Printer
 		public string GetPage(string name)
 		{
 			lock (pages)
+			{
+				if (name == "Notifications")
+					return NotificationsPage().OuterXml;
 				return pages.ContainsKey(name) ? pages[name].OuterXml : null;
+			}
+		}
+
+		/// <summary>
+		/// A fax arrives from that number: a received entry of one page on the FaxLog page, and its
+		/// job waiting in memory on the FaxUpload page, both numbered one past the highest entry.
+		/// </summary>
+		public void ReceiveFax(string faxNumber)
+		{
+			lock (pages)
+			{
+				int entry = 1;
+				foreach (XmlAttribute id in pages["FaxLog"].SelectNodes("/FaxLog/FaxLogEntry/@EntryID"))
+					entry = Math.Max(entry, int.Parse(id.Value) + 1);
+				XmlDocument log = pages["FaxLog"], upload = pages["FaxUpload"];
+				XmlElement logEntry = (XmlElement)log.DocumentElement.AppendChild(log.CreateElement("FaxLogEntry"));
+				logEntry.SetAttribute("EntryID", entry.ToString());
+				logEntry.InnerXml = "<Type>1</Type><FaxNumber>" + SecurityElement.Escape(faxNumber) + "</FaxNumber><TimeDate>" + DateTime.Now.ToString("yyyyMMddHHmmss")
+					+ "</TimeDate><Duration>30</Duration><NumPages>1</NumPages><ResultCode>1</ResultCode>";
+				upload.DocumentElement.AppendChild(upload.CreateElement("FaxJob")).InnerXml = "<FileHandleID>" + entry + "</FileHandleID><FaxLogID>" + entry
+					+ "</FaxLogID><FirstPageInMemory>1</FirstPageInMemory><LastPageInMemory>1</LastPageInMemory><FaxComplete>true</FaxComplete>";
+			}
+		}
+
+		/// <summary>
+		/// The Notifications page, computed from the printer's state: the fax upload state is the
+		/// static tree's Needed code while a received fax waits on the FaxUpload page, else its Idle
+		/// code; the fax log change indicator is a checksum of the FaxLog page; the master host ID
+		/// is the one of the FaxTasks page.
+		/// </summary>
+		private XmlDocument NotificationsPage()
+		{
+			XmlDocument page = new XmlDocument();
+			XmlElement fax = (XmlElement)page.AppendChild(page.CreateElement("Notifications")).AppendChild(page.CreateElement("FaxNotifications"));
+			XmlDocument faxLog;
+			pages.TryGetValue("FaxLog", out faxLog);
+			bool needed = pages.ContainsKey("FaxUpload") && pages["FaxUpload"].SelectSingleNode("/FaxUpload/FaxJob") != null;
+			fax.AppendChild(page.CreateElement("FaxMasterHostID")).InnerText = pages.ContainsKey("FaxTasks") ? Text(pages["FaxTasks"], "FaxMasterHostID") ?? string.Empty : string.Empty;
+			fax.AppendChild(page.CreateElement("FaxUploadState")).InnerText = pages["StaticTree"].SelectSingleNode("//FaxUploadStateSupport/" + (needed ? "Needed" : "Idle")).InnerText;
+			fax.AppendChild(page.CreateElement("FaxLogChangeIndicator")).InnerText = faxLog != null
+				? BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(faxLog.OuterXml)), 0, 4).Replace("-", string.Empty) : string.Empty;
+			return page;
 		}
 
 		/// <summary>Starts listening; the pages keep their state across Stop and Start.</summary>
@@ -215,6 +264,15 @@ namespace Printer
 			else if (parts[0] == "POST" && path == "/ssi/xml_config.html")
 			{
 				ApplySettings(Encoding.UTF8.GetString(body, 0, read));
+				content = string.Empty;
+			}
+			else if (parts[0] == "POST" && path == "/standin/fax")
+			{
+				foreach (KeyValuePair<string, string> pair in FormPairs(Encoding.UTF8.GetString(body, 0, read)))
+				{
+					if (pair.Key == "FaxNumber")
+						ReceiveFax(pair.Value);
+				}
 				content = string.Empty;
 			}
 			else if (parts[0] == "POST" && path == "/ssi/set_config.html")

@@ -430,9 +430,9 @@ namespace CyvoNex
                 int lowPart = 0;
                 string entryToSave = null;
 
-                // The high and low maxima are tracked separately, and entryToSave is the last
-                // stamp that raised either of them. For stamps "3-10" and "4-2", highPart becomes
-                // 4, lowPart stays 10, and entryToSave is "4-2".
+                // The newest stamp is chosen by high part first and then by low part, and
+                // entryToSave is that stamp. For stamps "3-10" and "4-2", highPart becomes
+                // 4, lowPart becomes 2, and entryToSave is "4-2".
                 foreach (EventingPacket.SubPacket subPacket in eventPacket.ListOfEvents)
                 {
                     string agingStamp = subPacket.AgingStamp;
@@ -442,14 +442,9 @@ namespace CyvoNex
                     int highAgingStamp = int.Parse(split[0]);
                     int lowAgingStamp = int.Parse(split[1]);
 
-                    if (highAgingStamp > highPart)
+                    if (highAgingStamp > highPart || (highAgingStamp == highPart && lowAgingStamp > lowPart))
                     {
                         highPart = highAgingStamp;
-                        entryToSave = agingStamp;
-                    }
-
-                    if (lowAgingStamp > lowPart)
-                    {
                         lowPart = lowAgingStamp;
                         entryToSave = agingStamp;
                     }
@@ -757,8 +752,8 @@ namespace CyvoNex
                 }
                 else
                 {
-                    TearDownLedmUsbListeningThread();
                     _canReceiveKickEvents = false;
+                    ThreadPool.QueueUserWorkItem(delegate { TearDownLedmUsbListeningThread(); });
                 }
 
                 HPDebug.DebugOutput.WriteLine("HPLEDMDevice: UsbKickOccurred - Exiting Method", 3);

@@ -59,10 +59,10 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                     int seq1 = int.Parse(seqArray[0]);
                     int seq2 = int.Parse(seqArray[1]);
                     // for each event check the beginning sequence number
-                    foreach (Com.HP.HPXML.DD.LEDMObjects.Eventing.Event currEvent in this._eventTable.Event)
+                    foreach (Com.HP.HPXML.DD.LEDMObjects.Eventing.Event currEvent in this._eventTable.Event ?? new Com.HP.HPXML.DD.LEDMObjects.Eventing.Event[0])
                     {
-                        // A table with no Event element makes this loop throw, because the array
-                        // is null.
+                        // A table with no Event element yields no iterations, because the null
+                        // array is replaced by an empty one.
                         String[] currSeqArray = currEvent.AgingStamp.Split('-');
                         int currSeq1 = int.Parse(currSeqArray[0]);
                         int currSeq2 = int.Parse(currSeqArray[1]);

@@ -284,10 +284,9 @@ namespace Com.HP.HPXML.DD.LEDMObjects
                     SupportedIfc[] supportedIfc = _discoveryTree.SupportedIfc;
                 for (int i = 0; i < supportedIfc.Length; i++)
                 {
-                    // This compares uriPath against ResourceType, not against a URI field, so the
-                    // match succeeds only when the argument equals the type string. That string is
-                    // then returned unchanged.
-                    if (supportedIfc[i].ResourceType.Equals(uriPath))
+                    // This compares uriPath against the interface's ManifestURI and returns the
+                    // matching interface's ResourceType.
+                    if (uriPath.Equals(supportedIfc[i].ManifestURI))
                     {
                         return supportedIfc[i].ResourceType;
                     }

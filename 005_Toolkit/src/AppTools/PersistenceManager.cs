@@ -18,6 +18,11 @@ namespace Toolkit.AppTools
     public class PersistenceManager 
     {
 		/// <summary>
+		/// True when the last read on this thread could not open a storage file that exists.
+		/// </summary>
+		[ThreadStatic]
+		private static bool s_lastReadFailed;
+		/// <summary>
 		/// Returns the object at the given device port and key, or null if the
 		/// device and port combination don't exist, or if the device and port
 		/// exist but the key doesn't exist.
@@ -45,7 +50,11 @@ namespace Toolkit.AppTools
 				{
 					Hashtable objHash = GetPersistenceObject( devicePort );
 					if ( objHash == null )
+					{
+						if ( s_lastReadFailed )
+							return;
 						objHash = new Hashtable();
+					}
 					objHash[ key ] = value;
 					SetPersistenceObject( devicePort, objHash );
 				}
@@ -78,7 +87,11 @@ namespace Toolkit.AppTools
 				{
 					Hashtable objHash = GetPersistenceObject( null );
 					if ( objHash == null )
+					{
+						if ( s_lastReadFailed )
+							return;
 						objHash = new Hashtable();
+					}
 					objHash[ key ] = value;
 					SetPersistenceObject( null, objHash );
 				}
@@ -155,6 +168,7 @@ namespace Toolkit.AppTools
 			Stream stream = null;
 			Hashtable hashObject = null;
 			IFormatter formatter = new SoapFormatter();
+			s_lastReadFailed = false;
 
 			try
 			{
@@ -198,6 +212,7 @@ namespace Toolkit.AppTools
 			}
 			catch(Exception ex)
 			{
+				s_lastReadFailed = ex is IOException && !(ex is FileNotFoundException || ex is DirectoryNotFoundException);
 				DebugOutput.WriteLine("Persistance Error: {0}" + ex.Message, (byte)1);
 			}
 			
@@ -220,7 +235,11 @@ namespace Toolkit.AppTools
 			Hashtable hash = GetPersistenceObject( null );
 
 			if ( hash == null )
+			{
+				if ( s_lastReadFailed )
+					return;
 				hash = new Hashtable();
+			}
 
 			hash[ key ] = obj;
 			SetPersistenceObject( null, hash );
@@ -236,7 +255,11 @@ namespace Toolkit.AppTools
         {
 			Hashtable hash = GetPersistenceObject( devicePort );
 			if ( hash == null )
+			{
+				if ( s_lastReadFailed )
+					return;
 				hash = new Hashtable();
+			}
 			hash[ key ] = obj;
 			SetPersistenceObject( devicePort, hash );
 		}

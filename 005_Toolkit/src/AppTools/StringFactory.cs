@@ -34,7 +34,7 @@ namespace Toolkit.AppTools
       TextDirection = "ltr";
 
       // Takes the first usable entry of the comma-separated list, so a later entry only counts if
-      // earlier ones give null.
+      // earlier ones give null or name an unknown culture.
       CultureInfo preferredLocale = RetrievePreferredCulture(locales);
       if (preferredLocale == null)
       {
@@ -105,17 +105,23 @@ namespace Toolkit.AppTools
     protected CultureInfo RetrievePreferredCulture(string locales)
     {
       char[] sep = {','};
-      // No bounds check: if every entry yielded null the loop would index past the array.
-      // CreateSpecificCulture either returns a culture or throws, so in practice the first entry
-      // decides.
+      // Stops at the end of the list; an entry naming an unknown culture is skipped, and null is
+      // returned if no entry is usable.
       string[] stringTokensFromComma = locales.Split(sep);
       int i = 0;
       
       CultureInfo cultureInfo = null;
 
-      while ((cultureInfo == null) )
+      while ((cultureInfo == null) && (i < stringTokensFromComma.Length))
       {
-        cultureInfo = this.RetrieveCulture(stringTokensFromComma[i]);
+        try
+        {
+          cultureInfo = this.RetrieveCulture(stringTokensFromComma[i]);
+        }
+        catch (ArgumentException)
+        {
+          TextDirection = "ltr";
+        }
         i++;
       }
 

@@ -153,7 +153,7 @@ namespace Toolkit.AppTools
 							{
 								XmlNode contentNode = pageNode.ChildNodes.Item(j);
 
-								if (contentNode != null)
+								if (contentNode != null && contentNode.NodeType == XmlNodeType.Element)
 								{
 									String	assembly;
 
@@ -262,7 +262,7 @@ namespace Toolkit.AppTools
 						// no children is added instead.
 						XmlNode contentNode = childrenNode.ChildNodes.Item(0);
 
-						if (contentNode.LocalName.Equals("Page"))
+						if (contentNode != null && contentNode.LocalName.Equals("Page"))
 						{
 							TreeNode singlePageNode = new TreeNode(_sf.GetString(childrenNode.Attributes["title"].InnerText));							
 							singlePageNode.Tag = GetPage(contentNode.Attributes["name"].InnerText);

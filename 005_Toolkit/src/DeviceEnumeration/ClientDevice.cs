@@ -125,9 +125,9 @@ namespace Toolkit.DeviceEnumeration
 			{	if (Contains("registryDeviceKey"))
 				{	string version = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Velvito-Calmelix\ToolboxMX\" + (string)this["registryDeviceKey"], "Version", string.Empty);
 				
-					// An empty result covers a missing key or value, since the lookup falls back
-					// to string.Empty; any previous "deviceVersion" is then left as it was.
-					if (version != string.Empty)
+					// A null result covers a missing key and an empty one a missing value; any
+					// previous "deviceVersion" is then left as it was.
+					if (version != null && version != string.Empty)
 					{	if (Contains("deviceVersion"))
 							this["deviceVersion"] = version;
 						else

@@ -225,6 +225,7 @@ namespace Toolkit.DeviceEnumeration
 				catch (Exception msgEx)
 				{
 					DebugOutput.WriteLine("Failed to enumerate printer devices: {0}", 0x05, msgEx.Message);
+					return didRefresh;
 				}
 
 				finally
@@ -235,7 +236,7 @@ namespace Toolkit.DeviceEnumeration
 
 			// Check to see if we need to remove any inactive devices
 
-			Hashtable toCompareTable = new Hashtable(_deviceList);
+			Hashtable toCompareTable = new Hashtable(_printerList);
 
 			foreach (DictionaryEntry dictEntry in toCompareTable)
 			{
@@ -247,6 +248,13 @@ namespace Toolkit.DeviceEnumeration
 					RemoveClientDevice(cDevice.deviceInfo);
 					didRefresh = true;
 				}
+			}
+
+			foreach (DictionaryEntry printerEntry in _printerList)
+			{
+				ClientDevice pDevice = (ClientDevice)printerEntry.Value;
+				if (pDevice != null && !_deviceList.ContainsKey(pDevice.deviceInfo.PortName))
+					_deviceList.Add(pDevice.deviceInfo.PortName, pDevice);
 			}
 
 			return didRefresh;

@@ -400,10 +400,9 @@ namespace Toolkit.EWS
             public decimal PercentRemaining;
 
             /// <summary>
-            /// A short tops out at 32767, so a larger page count in the XML makes deserialization
-            /// fail.
+            /// An int holds the large page counts reported for high-yield supplies.
             /// </summary>
-            public short PagesRemaining;
+            public int PagesRemaining;
 
             public bool LowReached;
 

@@ -131,6 +131,7 @@ namespace Toolkit.FaxUtilities
         {
           DebugOutput.WriteLine("-> FaxDocument: (" + m_device.PortName + ") " + "in RetrieveFaxPagesFromDevice(), page " + pg.ToString() + " of " + lastPage.ToString() + " for job #" + m_faxJobIDentifier.FaxLogID + " could not be retrieved: " + lastError, 2);
           LastError = lastError;
+          continue;
         }
         else
         {

@@ -93,8 +93,9 @@ namespace Toolkit.FaxUtilities
       convertCmdLine.Append('.');
       convertCmdLine.Append(outputFormat);
       convertCmdLine.Append('"');
-      // Appended whatever useMfpDtf is; that flag only changes the initial capacity above.
-      convertCmdLine.Append(" /MfpDtf 1");
+      // Appended only when useMfpDtf is set.
+      if(useMfpDtf == true)
+        convertCmdLine.Append(" /MfpDtf 1");
 
       // The extra Type switch is added only when the first format is pdf.
       if(outputFormat.ToLower().Equals("pdf"))

@@ -89,7 +89,8 @@ namespace Toolkit.FrameworkTools
 			try
 			{
 				// Items are cleared before the base handler so their strings are not freed first.
-				this.Clear();
+				if (!this.RecreatingHandle)
+					this.Clear();
 				base.OnHandleDestroyed(e);
 			}
 			catch(Exception x)

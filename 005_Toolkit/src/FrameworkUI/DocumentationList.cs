@@ -180,6 +180,10 @@ namespace Toolkit.FrameworkUI
             {
                 return false;
             }
+            if ((_docFileName == null) && (_pdfFileName == null) && (_readmeFileName == null))
+            {
+                return false;
+            }
 
             return true;
         }

@@ -81,6 +81,7 @@ namespace Toolkit.Streams
 					// open.
 					return;
 				}
+				m_channel = IntPtr.Zero;
 			}
 			base.Close ();
 		}
@@ -147,9 +148,9 @@ namespace Toolkit.Streams
 			
 			byte[] InputBuffer = new byte[1];
 			iValue = Read(InputBuffer, 0, 1);
-			if( iValue == -1 )
+			if( iValue != 1 )
 			{
-				return iValue;
+				return -1;
 			}
 			
 			// Returns the byte as 0 to 255, or -1 on failure.
@@ -172,9 +173,12 @@ namespace Toolkit.Streams
 				return;
 			}
 			
-			if( m_streamInterface.Write( m_channel, buffer, (uint)count ) != 1u )
+			byte[] tbuf = new byte[count];
+			Array.Copy( buffer, offset, tbuf, 0, count );
+			if( m_streamInterface.Write( m_channel, tbuf, (uint)count ) != 1u )
 			{
 				DebugOutput.WriteLine( "MixedStream Write() - Error writing: {0}", (byte)3, m_address );
+				throw new ConnectionException( "MixedStream Write() - Error writing: " + m_address );
 			}
 		}
 	}

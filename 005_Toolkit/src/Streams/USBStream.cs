@@ -87,6 +87,7 @@ namespace Toolkit.Streams
                     , (byte)3, m_address);
                 return;
             }
+            m_channel = IntPtr.Zero;
             base.Close();
         }
 
@@ -148,8 +149,8 @@ namespace Toolkit.Streams
 			
             result = Read(localBuffer, 0, 1);
 
-			if (-1 == result)
-				return result;				
+			if (result <= 0)
+				return -1;				
 
             return localBuffer[0];			
         }
@@ -169,10 +170,13 @@ namespace Toolkit.Streams
             if (m_channel == IntPtr.Zero)			// not open
                 return;
 
-            if (1 != m_streamInterface.Write(m_channel, buffer, (uint) count))
+            byte[] data = new byte[count];
+            Array.Copy(buffer, offset, data, 0, count);
+            if (1 != m_streamInterface.Write(m_channel, data, (uint) count))
             {
                 DebugOutput.WriteLine("USBStream Write() - Error writing: {0}"
                     , (byte)3, m_address);
+                throw new ConnectionException("USBStream Write() - Error writing: " + m_address);
             }
         }
 	}

@@ -217,11 +217,11 @@ namespace Toolkit.TeldeDex
         }
 
         /// <summary>
-        /// This runs at construction and again from RefreshSettings and ProcessPageTimer. Any
-        /// control removed from a panel here or in the methods it calls is never added back by this
-        /// class. A supply row, status line or supplies panel that is removed on one pass stays out
-        /// of its panel on later passes. When _error ends up non-null, no label is touched and the
-        /// previous values stay on screen.
+        /// This runs at construction and again from RefreshSettings and ProcessPageTimer. Apart from
+        /// the status message lines, any control removed from a panel here or in the methods it
+        /// calls is never added back by this class. A supply row or supplies panel that is removed
+        /// on one pass stays out of its panel on later passes. When _error ends up non-null, no
+        /// label is touched and the previous values stay on screen.
         /// </summary>
         private void InitializeControls()
         {
@@ -380,6 +380,7 @@ namespace Toolkit.TeldeDex
                             string[] status = processor.StatusMessages;
                             this.lblStatusMsg1.Text = status[0];
                             pnlStatusMessages.Controls.Remove(lblStatusMsg2);
+                            RestoreStatusLabel(lblStatusMsg3, 0);
                             this.lblStatusMsg3.Text = status[1];
                             break;
                         }
@@ -391,11 +392,25 @@ namespace Toolkit.TeldeDex
                             // get status messages
                             string[] status = processor.StatusMessages;
                             this.lblStatusMsg1.Text = status[0];
+                            RestoreStatusLabel(lblStatusMsg3, 0);
+                            RestoreStatusLabel(lblStatusMsg2, 1);
                             this.lblStatusMsg2.Text = status[1];
                             this.lblStatusMsg3.Text = status[2];
                             break;
                         }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Puts a status label removed on an earlier pass back into its designer position.
+        /// </summary>
+        private void RestoreStatusLabel(System.Windows.Forms.Label label, int index)
+        {
+            if (!pnlStatusMessages.Controls.Contains(label))
+            {
+                pnlStatusMessages.Controls.Add(label);
+                pnlStatusMessages.Controls.SetChildIndex(label, index);
             }
         }
 

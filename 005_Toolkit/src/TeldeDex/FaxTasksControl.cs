@@ -215,7 +215,7 @@ namespace Toolkit.TeldeDex
                 {
                     rbPrintFaxes.Enabled = true;
                     chkPrintMessage.Enabled = false;
-                    rbReceiveFaxes.Enabled = true;
+                    rbReceiveFaxes.Enabled = enableRNtoPC || !connection.Equals("Network");
                     chkReceiveFaxMessage.Enabled = false;
                     rbFaxForward.Checked = true;
                     lblFaxForwardNum.Enabled = true;
@@ -224,7 +224,7 @@ namespace Toolkit.TeldeDex
                 }
                 else
                 {
-                    rbReceiveFaxes.Enabled = true;
+                    rbReceiveFaxes.Enabled = enableRNtoPC || !connection.Equals("Network");
                     chkReceiveFaxMessage.Enabled = false;
                     rbFaxForward.Enabled = true;
                     lblFaxForwardNum.Enabled = false;

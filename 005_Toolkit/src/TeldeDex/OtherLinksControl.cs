@@ -320,7 +320,7 @@ namespace Toolkit.TeldeDex
 			this.hpInstantSupportLink.LinkColor = System.Drawing.Color.FromArgb(((System.Byte)(43)), ((System.Byte)(87)), ((System.Byte)(208)));
 			this.hpInstantSupportLink.Name = "hpInstantSupportLink";
 			this.hpInstantSupportLink.TabStop = true;
-			this.hpInstantSupportLink.Click += new System.EventHandler(this.hpInstantSupportLink_Click);
+			this.hpInstantSupportLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.hpInstantSupportLink_Click);
 			// 
 			// hpInstantSupportLabel
 			// 
@@ -528,7 +528,7 @@ namespace Toolkit.TeldeDex
 		}
 
 		/// <summary>
-		/// Takes plain EventArgs so it can serve both the link's Click and the image label's Click.
+		/// Takes plain EventArgs so it can serve both the link's LinkClicked and the image label's Click.
 		/// Both paths therefore honour the preference read at click time.
 		/// </summary>
 		private void hpInstantSupportLink_Click(object sender, System.EventArgs e)

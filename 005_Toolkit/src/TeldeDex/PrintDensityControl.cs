@@ -1185,9 +1185,12 @@ namespace Toolkit.TeldeDex
 
             // Refresh my variables from the device...
             _error = null;
-            // Only the dynamic values are fetched again; the ranges still come from the static
-            // tree loaded in the constructor.
-            _density = (Density)AppUtilities.GetDynamicObject(_theDevice, "Density", out _error);
+            // The static tree is loaded again only if the constructor could not load it; otherwise
+            // the ranges still come from the tree loaded in the constructor.
+            if (_staticTree == null)
+                _staticTree = _theDevice.StaticTree(out _error);
+            if (_error == null)
+                _density = (Density)AppUtilities.GetDynamicObject(_theDevice, "Density", out _error);
             if (_error == null)
             {
                 FillInComboBoxes();
@@ -1243,6 +1246,12 @@ namespace Toolkit.TeldeDex
             }
             else
             {
+                // With no values loaded there is nothing to save.
+                if (cboCyanDensityContrast.Items.Count == 0)
+                {
+                    btnApply.Enabled = false;
+                    return;
+                }
                 // Save the new settings...
                 // we have to save like this, because it is possible that the
                 // low/high limits could have changed due to the restore density.

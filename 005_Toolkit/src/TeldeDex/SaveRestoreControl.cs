@@ -287,7 +287,15 @@ namespace Toolkit.TeldeDex
 				XmlTextWriter myXmlTextWriter=null;
 				// Opening the writer on the chosen name creates the file, replacing any file
 				// already there.
-				myXmlTextWriter = new XmlTextWriter(saveFileDialog.FileName, System.Text.Encoding.UTF8);
+				try
+				{
+					myXmlTextWriter = new XmlTextWriter(saveFileDialog.FileName, System.Text.Encoding.UTF8);
+				}
+				catch
+				{
+					checkForError("909", _theDevice.Model, _resourceMgr.GetString("res_SaveDeviceSettingsComplete"));
+					return;
+				}
 				// use indenting for readability
 				myXmlTextWriter.Formatting = Formatting.Indented;
 				// use four spaces for each child element
@@ -332,6 +340,8 @@ namespace Toolkit.TeldeDex
 							myXmlTextWriter.WriteEndElement();
 						}
 					}
+					// Skipped pages do not make the save fail.
+					errorcode = null;
 				}
 				catch
 				{
@@ -417,7 +427,10 @@ namespace Toolkit.TeldeDex
 												AppUtilities.SetDynamicXMLElements(_theDevice, oTree, false, out errorcode);
 
 												//Now control update to accomodate dependencies
-												AppUtilities.SetDynamicXMLElementsByType(_theDevice, oTree, "MediaTypeDefinitions", true, out errorcode);
+												if(errorcode == null)
+												{
+													AppUtilities.SetDynamicXMLElementsByType(_theDevice, oTree, "MediaTypeDefinitions", true, out errorcode);
+												}
 
 											}
 											else

@@ -544,6 +544,7 @@ namespace Toolkit.TeldeDex
             this.pnlSettings.Controls.Add(this.pnlAutoResolutionReduction);
             this.pnlSettings.Controls.Add(this.pnlCartridgeLowThreshold);
             this.pnlSettings.Controls.Add(this.pnlCartridgeOutOverride);
+            this.pnlSettings.Controls.Add(this.pnlFFPO);
             this.pnlSettings.Controls.Add(this.pnlSleepTimeout);
             this.pnlSettings.Controls.Add(this.pnlConnectionTimeout);
             this.pnlSettings.Controls.Add(this.pnlAutoContinue);
@@ -791,6 +792,8 @@ namespace Toolkit.TeldeDex
             // 
             // pnlFFPO
             // 
+            this.pnlFFPO.Controls.Add(this.cboFFPO);
+            this.pnlFFPO.Controls.Add(this.lblFFPO);
             resources.ApplyResources(this.pnlFFPO, "pnlFFPO");
             this.pnlFFPO.Name = "pnlFFPO";
             // 
@@ -946,6 +949,10 @@ namespace Toolkit.TeldeDex
         /// </summary>
         private void button_Apply_Click(object sender, EventArgs e)
         {
+            if (this._sysSetup == null)
+            {
+                return;
+            }
 
             #region ConnectionTimeout check
             try

@@ -167,7 +167,10 @@ namespace Toolkit.TeldeDex
                             // The UI form may have been closed; reinitialize it before bringing it
                             // forward and driving it.
                             if (frameworkUIForm.ModuleDisposed)
+                            {
                                 m_frameworkInitModule.ReInitializeModule();
+                                frameworkUIForm = m_frameworkInitModule.FrameworkUI;
+                            }
 
                             frameworkUIForm.BringToFront();
 
@@ -321,7 +324,7 @@ namespace Toolkit.TeldeDex
 
             deviceStatus = baseDeviceStatus;
             Object key = TestList_comboBox.SelectedItem;
-            if (m_testList.Contains(key))
+            if (key != null && m_testList.Contains(key))
                 deviceStatus.DeviceStatus.StatusList[0].Code = (int)m_testList[key];
 
             return deviceStatus;
@@ -337,7 +340,7 @@ namespace Toolkit.TeldeDex
 
             suppliesStatus = baseSuppliesStatus;
             Object key = TestList_comboBox.SelectedItem;
-            if (m_testList.Contains(key))
+            if (key != null && m_testList.Contains(key))
             {
                 // The unbox requires the table value to be a boxed sbyte; an int here throws
                 // InvalidCastException.

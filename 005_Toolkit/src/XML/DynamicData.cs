@@ -101,10 +101,12 @@ namespace Toolkit.XML
 			}
 
 			// Fire an event to tell the device connected
-			if (!m_connectionFailed && DeviceConnected != null)
+			InfoRetrieved handler = DeviceConnected;
+			ClientDevice device = m_device;
+			if (!m_connectionFailed && handler != null && device != null)
 			{
-				m_device.RefreshProductInfo();
-				DeviceConnected(this, new EventArgs());
+				device.RefreshProductInfo();
+				handler(this, new EventArgs());
 			}
 		}
 

@@ -214,6 +214,7 @@ namespace Tests.Toolkit
 		[InlineData("PaperTypes", "BondPaperType", typeof(PaperTypeControl), "panel_Top", "panel_Bond")]
 		[InlineData("PaperTypes", "PlainPaperType", typeof(PaperTypeControl), "panel_Top", "panel_Plain")]
 		[InlineData("SystemSetup", "AutoContinue", typeof(SystemSetupControl), "pnlSettings", "pnlAutoContinue")]
+		[InlineData("SystemSetup", "FastFirstPageOut", typeof(SystemSetupControl), "pnlSettings", "pnlFFPO")]
 		[InlineData("PrintModes", "HeavyEnvelopeMediaTypeList", typeof(PrintModesControl), "panel_MediaType_Content", "panel_MediaType_HeavyEnvelope")]
 		public void AMissingRowIsTakenOffThePage(string pageName, string element, Type type, string panel, string row)
 		{
@@ -227,6 +228,23 @@ namespace Tests.Toolkit
 			Assert.DoesNotContain(Field<Control>(less, row), Field<Control>(less, panel).Controls.Cast<object>());
 			if (type != typeof(PrintModesControl))
 				Assert.Equal(Field<Control>(whole, panel).Height - 35, Field<Control>(less, panel).Height);
+		}
+
+		/// <summary>The status page opens with the printer's one status line; two lines later both show.</summary>
+		[Fact]
+		public void StatusLinesTakenOffOnOnePassShowOnTheNext()
+		{
+			DeviceStatusControl page = new DeviceStatusControl(_printer.Device);
+			DeviceStatusPageDeviceStatus status = new DeviceStatusPageDeviceStatus();
+			status.StatusList = new StatusListDefinitions[] { new StatusListDefinitions(), new StatusListDefinitions() };
+			status.StatusList[0].Code = 10001;
+			status.StatusList[1].Code = 10002;
+
+			typeof(DeviceStatusControl).GetMethod("WriteStatus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { status });
+
+			Label second = Field<Label>(page, "lblStatusMsg3");
+			Assert.Contains(second, Field<Control>(page, "pnlStatusMessages").Controls.Cast<object>());
+			Assert.Equal("res_SD_DevStatusInitializing", second.Text);
 		}
 
 		/// <summary>The choice lists: a field with a device string and a value is offered, the device's value is selected.</summary>

@@ -35,6 +35,16 @@ namespace Tests.Toolkit
 
 				Assert.True(announced.WaitOne(5000));
 				Assert.Equal("Printer 2", list["127.0.0.1:10"].FriendlyName);
+
+				// a second printer on a port, then the first one on it uninstalled: the port is the second's
+				announced.Reset();
+				File.AppendAllText(printers, "Printer 1b|M1 PCL|127.0.0.1:9\n");
+				Assert.True(announced.WaitOne(5000));
+				announced.Reset();
+				File.WriteAllText(printers + ".new", "Printer 1b|M1 PCL|127.0.0.1:9\nPrinter 2|M1 PCL|127.0.0.1:10\n");
+				File.Replace(printers + ".new", printers, null);
+				Assert.True(announced.WaitOne(5000));
+				Assert.Equal("Printer 1b", list["127.0.0.1:9"].FriendlyName);
 			}
 			finally
 			{

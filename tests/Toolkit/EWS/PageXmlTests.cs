@@ -23,6 +23,9 @@ namespace Tests.Toolkit.EWS
 			+ "<PaperSettings><PaperOutTime>5</PaperOutTime><HeavyPaperType>3</HeavyPaperType></PaperSettings><PrintSettings><PCL5c><FontSource>0</FontSource><FontNumber>300</FontNumber>"
 			+ "<FontPitch>10.5</FontPitch><FontPointSize>12</FontPointSize><SymbolSet>2</SymbolSet><LineTermination>0</LineTermination><FormLines>60</FormLines></PCL5c>"
 			+ "<PostScript><PS_PrintError>1</PS_PrintError></PostScript></PrintSettings></ConfigurationPage>")]
+		[InlineData(typeof(DeviceStatusPage), "<DeviceStatusPage><DeviceStatus><StatusList><Status><Priority>1</Priority><Code>10001</Code></Status></StatusList></DeviceStatus>"
+			+ "<SuppliesStatus><ImagingDrumSupply><Status>0</Status><Brand>Genuine</Brand><ConsumableState>OK</ConsumableState><PercentRemaining>80</PercentRemaining>"
+			+ "<PagesRemaining>40000</PagesRemaining></ImagingDrumSupply></SuppliesStatus></DeviceStatusPage>")]
 		public void PageReadsAndWritesBackTheSameXml(Type page, string xml)
 		{
 			object settings = Serializer.FromXml(xml, page);

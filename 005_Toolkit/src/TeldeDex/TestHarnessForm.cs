@@ -241,16 +241,16 @@ namespace Toolkit.TeldeDex
 
             System.IO.Directory.CreateDirectory(h_path);
 
-            System.IO.Stream writler = null;
+            System.IO.Stream writer = null;
             // Write failures are only logged, so the display may then read an old or missing file.
             try
             {
                 string xmlString = EWS.Xml.Serializer.ToXml(xmlType, objType);
                 byte[] xmlBytes = System.Text.Encoding.UTF8.GetBytes(xmlString);
-                writler = new System.IO.FileStream(h5_path,
+                writer = new System.IO.FileStream(h5_path,
                     System.IO.FileMode.Create, System.IO.FileAccess.Write,
                     System.IO.FileShare.None);
-                writler.Write(xmlBytes, 0, xmlBytes.Length);
+                writer.Write(xmlBytes, 0, xmlBytes.Length);
             }
             catch (Exception e)
             {
@@ -258,8 +258,8 @@ namespace Toolkit.TeldeDex
             }
             finally
             {
-                if (writler != null)
-                    writler.Close();
+                if (writer != null)
+                    writer.Close();
             }
         }
 

@@ -462,7 +462,7 @@ namespace Toolkit.AppTools
         /// <summary>
         /// Version of the PersistedBoolean class
         /// </summary>
-        protected System.Version mm_version;
+        protected System.Version m_version;
 
         /// <summary>
         /// Constructor that retrieves the value from the PersistenceManager
@@ -473,7 +473,7 @@ namespace Toolkit.AppTools
         /// deserialized object</param>
         protected PersistedBoolean(SerializationInfo info, StreamingContext context)
         {
-            mm_version = new Version("1.0.0.0");
+            m_version = new Version("1.0.0.0");
             string version = ((Version)info.GetValue("Version", Version.GetType())).ToString(2);
 	
             switch ( string.IsInterned( version ) ) 
@@ -499,7 +499,7 @@ namespace Toolkit.AppTools
         /// <param name="boolean">A boolean value</param>
         public PersistedBoolean(bool boolean)
         {
-            mm_version = new Version("1.0.0.0");
+            m_version = new Version("1.0.0.0");
             m_boolean = boolean;
         }
 
@@ -521,8 +521,8 @@ namespace Toolkit.AppTools
         /// </summary>
         public virtual Version Version 
         {
-            get { return mm_version; }
-            set { mm_version = value; }
+            get { return m_version; }
+            set { m_version = value; }
         }
 
         #endregion

@@ -8,13 +8,13 @@ namespace Toolkit.FaxUtilities
   {
     protected bool m_faxComplete;
     protected int m_faxLogID;
-    protected string mm_fileHandleID;
+    protected string m_fileHandleID;
     protected int m_firstPageInMemory;
     protected int m_lastPageInMemory;
 
     public FaxJobIdentifier( string fileHandleID, int faxLogID, int firstPageInMem, int lastPageInMem, bool faxComplete )
     {
-      mm_fileHandleID = fileHandleID;
+      m_fileHandleID = fileHandleID;
       m_faxLogID = faxLogID;
       m_firstPageInMemory = firstPageInMem;
       m_lastPageInMemory = lastPageInMem;
@@ -48,7 +48,7 @@ namespace Toolkit.FaxUtilities
     {
       get
       {
-        return mm_fileHandleID;
+        return m_fileHandleID;
       }
     }
 

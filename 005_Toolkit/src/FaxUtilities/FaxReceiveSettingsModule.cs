@@ -366,9 +366,9 @@ namespace Toolkit.FaxUtilities
 			if(frs.MasterHostID == null)
 				return false;
 
-			string hereAndThere = AppUtilities.ComputerName + "_" + devAddress;
+			string thisHost = AppUtilities.ComputerName + "_" + devAddress;
 
-			if(String.Compare(hereAndThere, frs.MasterHostID, true) != 0)
+			if(String.Compare(thisHost, frs.MasterHostID, true) != 0)
 				return false;
 
 			return true;

@@ -2162,10 +2162,10 @@ namespace Toolkit.TeldeDex
 					}
 
 					// Capture the PowerOn calibration timers...
-					object pwnTimer = comboBox_PowerOnCalibration.SelectedItem;
-					if ( this._PowerOnCalibrationMapper.Contains( pwnTimer ) )
+					object powerOnTimer = comboBox_PowerOnCalibration.SelectedItem;
+					if ( this._PowerOnCalibrationMapper.Contains( powerOnTimer ) )
 					{
-						_printQuality.Calibration.CalibratePowerOn = (short)_PowerOnCalibrationMapper[ pwnTimer ];
+						_printQuality.Calibration.CalibratePowerOn = (short)_PowerOnCalibrationMapper[ powerOnTimer ];
 						theCollection["CalibratePowerOn"] = _printQuality.Calibration.CalibratePowerOn.ToString();
 					}
 

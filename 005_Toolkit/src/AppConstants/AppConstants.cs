@@ -368,7 +368,7 @@ namespace Toolkit.AppConstants
 		/// <summary>
 		/// The same path as ClientDevice's "SetConfigURL" default.
 		/// </summary>
-		public const string DefautlSetConfigValuesURL = "/ssi/xml_config.html";
+		public const string DefaultSetConfigValuesURL = "/ssi/xml_config.html";
 	}
 
 	#endregion

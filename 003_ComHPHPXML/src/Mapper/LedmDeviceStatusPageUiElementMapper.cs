@@ -229,12 +229,12 @@ namespace Com.HP.HPXML.Mapper
                 // _productStatusDyn was not loaded.
                 try
                 {
-                    DD.LEDMObjects.ProductStatus.Alert[] alretTableEntries = _productStatusDyn.AlertTable;
-                    if (alretTableEntries != null)
+                    DD.LEDMObjects.ProductStatus.Alert[] alertTableEntries = _productStatusDyn.AlertTable;
+                    if (alertTableEntries != null)
                     {
-                        AlertTableData[] uiAlertTable = new AlertTableData[alretTableEntries.Length];
+                        AlertTableData[] uiAlertTable = new AlertTableData[alertTableEntries.Length];
                         int i = 0;
-                        foreach (DD.LEDMObjects.ProductStatus.Alert alertEntry in alretTableEntries)
+                        foreach (DD.LEDMObjects.ProductStatus.Alert alertEntry in alertTableEntries)
                         {
                             // Priority comes from the alert ID mapping and is used only for
                             // sorting the table.

@@ -2150,24 +2150,24 @@ namespace Toolkit.TeldeDex
 					// Dial Prefix and Dial Prefix On or Off determination (Boolean)
 					// If the prefix value isn't specified, then we show "Off" for Dial Prefix
 					//
-					string DialPrfixOn_Off;
+					string DialPrefixOn_Off;
 					string DialPrefixValue = configPage.FaxOptions.DialPrefixValue;
 					// A missing or empty prefix shows the mapped Off label. Otherwise the prefix
 					// text itself becomes the value. Either way this row always appears, unlike
 					// the other fax rows, which need a value other than -1.
 					if((DialPrefixValue != null) && (!DialPrefixValue.Equals("")))
 					{
-						DialPrfixOn_Off = DialPrefixValue;					
+						DialPrefixOn_Off = DialPrefixValue;					
 					}
 					else
 					{
 						// Convert.ToSByte("0") is 0, the off value passed to MapBooleanValue with
 						// "OffOn".
 						dialPrefixOnOff = Convert.ToSByte("0");
-						DialPrfixOn_Off = boolMapper.MapBooleanValue(dialPrefixOnOff, "OffOn");
+						DialPrefixOn_Off = boolMapper.MapBooleanValue(dialPrefixOnOff, "OffOn");
 					}
 					item = new ListViewItem(getColumnString("res_Dial_Prefix"));
-					item.SubItems.Add(DialPrfixOn_Off);
+					item.SubItems.Add(DialPrefixOn_Off);
 					this.faxSettingsListView.Items.Add(item);
 
 					//

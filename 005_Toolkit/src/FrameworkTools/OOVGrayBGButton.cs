@@ -47,10 +47,10 @@ namespace Toolkit.FrameworkTools
 
 			// Calculat button width and height.
 			int width = this.ClientRectangle.Width;
-			int heigth = this.ClientRectangle.Height;
+			int height = this.ClientRectangle.Height;
 
 			// Apply button image.
-			e.Graphics.DrawImage(image, 0, 0, width, heigth);
+			e.Graphics.DrawImage(image, 0, 0, width, height);
 
 			// Draw button label.
 			StringFormat StrFormat = new StringFormat();
@@ -70,13 +70,13 @@ namespace Toolkit.FrameworkTools
 			// Centres the text. For example, a button 86 wide with text measuring 40 gives x = 43
 			// - 20 = 23. The half button size is truncated to an int, but the half text size is
 			// not.
-			float Width = TextSize.Width / 2;
-			int NomSrfLilWidth = (int) ((float) width / (float) 2.0);
-			float x = NomSrfLilWidth - Width;
+			float halfTextWidth = TextSize.Width / 2;
+			int halfWidth = (int) (width / 2.0f);
+			float x = halfWidth - halfTextWidth;
 			
-			float Height = TextSize.Height / 2;
-			int NomSrfLilHeight = (int) ((float) heigth / (float) 2.0);
-			float y = NomSrfLilHeight - Height;
+			float halfTextHeight = TextSize.Height / 2;
+			int halfHeight = (int) (height / 2.0f);
+			float y = halfHeight - halfTextHeight;
 			e.Graphics.DrawString(text, font, brush, x, y, StrFormat);
 		}
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Soap;
 using Toolkit.AppTools;
 using Tools.Utilities;
 using Xunit;
@@ -60,6 +62,46 @@ namespace Tests.Toolkit
 			{
 				File.Delete(Path.Combine(settings, "ToolkitTests_Storage.bin"));
 				File.Delete(Path.Combine(settings, "ToolkitTests_127_0_0_1_Storage.bin"));
+			}
+		}
+
+		[Fact]
+		public void AStorageFileBringsBackOnlyTheTypesTheToolboxStores()
+		{
+			Preferences.SetValue("AppName", "ToolkitTests");
+			PersistenceManager.SetObject("Greeting", new PersistedString("hello"));
+			string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "MellaDor", "ToolboxMX", "Settings", "ToolkitTests_Storage.bin");
+			Hashtable stored = new Hashtable();
+			stored["Greeting"] = new NotStored();
+			using (FileStream stream = File.Create(file))
+				new SoapFormatter().Serialize(stream, stored);
+			try
+			{
+				Assert.Null(PersistenceManager.GetObject("Greeting"));
+				Assert.False(NotStored.Read);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Serializable]
+		public class NotStored : ISerializable
+		{
+			public static bool Read;
+
+			public NotStored()
+			{
+			}
+
+			protected NotStored(SerializationInfo info, StreamingContext context)
+			{
+				Read = true;
+			}
+
+			public void GetObjectData(SerializationInfo info, StreamingContext context)
+			{
 			}
 		}
 	}

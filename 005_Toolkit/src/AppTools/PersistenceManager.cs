@@ -168,6 +168,7 @@ namespace Toolkit.AppTools
 			Stream stream = null;
 			Hashtable hashObject = null;
 			IFormatter formatter = new SoapFormatter();
+			formatter.Binder = new PersistedTypesBinder();
 			s_lastReadFailed = false;
 
 			try
@@ -340,6 +341,27 @@ namespace Toolkit.AppTools
 			}
 		}
 	}
+
+    /// <summary>
+    /// Lets a storage file bring back only the types that the toolbox stores in it; any other type
+    /// fails the read with a SerializationException.
+    /// </summary>
+    public class PersistedTypesBinder : SerializationBinder
+    {
+        private static readonly Type[] s_storedTypes = { typeof(Hashtable), typeof(Version), typeof(object[]),
+            typeof(PersistedString), typeof(PersistedBoolean), typeof(Toolkit.FaxUtilities.ScrubberLimits),
+            typeof(Toolkit.FaxUtilities.FaxReceiveSettings), typeof(Toolkit.FaxUtilities.FaxLogEntry) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type storedType in s_storedTypes)
+            {
+                if (storedType.FullName == typeName)
+                    return storedType;
+            }
+            throw new SerializationException("Not a stored type: " + typeName);
+        }
+    }
 
     /// <summary>
     /// The Persisted version of a string.

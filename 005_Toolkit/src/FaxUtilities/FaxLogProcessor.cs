@@ -515,6 +515,7 @@ namespace Toolkit.FaxUtilities
 						DebugOutput.WriteLine("Persistence file not found: " + e.Message, (byte) 1);
 					}
 					finally
+					inputFormatter.Binder = new PersistedTypesBinder();
 					{
 						if (inputStream != null)
 						{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
@@ -132,6 +133,7 @@ namespace Toolkit.FaxUtilities
 		/// </summary>
 		/// <param name="logEntry">FaxLogEntry object</param>
 		/// <returns>Hashtable object</returns>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Hashtable AddFaxLogEntry(FaxLogEntry logEntry)
 		{
 			m_deviceFaxLog	= GetDeviceFaxLog(true);
@@ -139,7 +141,7 @@ namespace Toolkit.FaxUtilities
 			FaxLogEntry deviceEntry = GetDeviceFaxLogEntryByID(logEntry.DeviceFaxLogID);
 			if (deviceEntry == null)
 			{
-				// The entry doesn't exist yet on the device.
+				// The entry doesn't exist yet on the device, or the device log could not be read.
 				// Perhaps some other SW adding it is taking a long time.
 				return null;
 			}
@@ -150,6 +152,10 @@ namespace Toolkit.FaxUtilities
 			return m_localFaxLog;
 		}
 
+		/// <summary>
+		/// Runs on the scrubber's timer thread; like the other log updates it holds this object's lock.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		protected void CheckLogData(object logDataScrubber)
 		{
 			LogDataScrubber scrubber = (LogDataScrubber) logDataScrubber;
@@ -161,7 +167,13 @@ namespace Toolkit.FaxUtilities
 		/// </summary>
 		public virtual void CleanUp()
 		{
-			SetFaxLogPollingState(false);
+			// Only the registration ends here: the user's polling choice stays stored for the next start.
+			IDeviceNotificationEventHandler handler =
+				(IDeviceNotificationEventHandler) this.m_device["DeviceNotificationsHandler"];
+			if (handler != null)
+			{
+				handler.RemoveDeviceNotificationEventDelegate(this, EventName.FaxLogChangedNotification);
+			}
 
 			if (m_deviceFaxLog != null)
 			{
@@ -358,7 +370,7 @@ namespace Toolkit.FaxUtilities
 						}
 						else
 						{
-							faxLogHash[NextTimeDate(storedEntry.TimeDate)] = storedEntry;
+							faxLogHash[NextTimeDate(faxLogHash, storedEntry.TimeDate)] = storedEntry;
 						}
 					}
 				}
@@ -390,6 +402,8 @@ namespace Toolkit.FaxUtilities
 
 		private FaxLogEntry GetDeviceFaxLogEntryByID(string logID)
 		{
+			if (m_deviceFaxLog == null)
+				return null;
 			foreach (FaxLogEntry entry in m_deviceFaxLog.Values)
 			{
 				if (entry.DeviceFaxLogID.Equals(logID))
@@ -410,6 +424,7 @@ namespace Toolkit.FaxUtilities
 		/// <summary>
 		/// Retrieves the device fax log along with any externally stored fax log.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public Hashtable GetFaxLog(bool update)
 		{
 			SynchronizeLocalDeviceFaxLogs(update);
@@ -500,6 +515,7 @@ namespace Toolkit.FaxUtilities
 				if (m_device.Contains("supportPersistenceFaxLog") && (bool)m_device["supportPersistenceFaxLog"])
 				{
 					IFormatter inputFormatter = new SoapFormatter();
+					inputFormatter.Binder = new PersistedTypesBinder();
 					Stream inputStream	= null;
 					
 					try
@@ -515,7 +531,6 @@ namespace Toolkit.FaxUtilities
 						DebugOutput.WriteLine("Persistence file not found: " + e.Message, (byte) 1);
 					}
 					finally
-					inputFormatter.Binder = new PersistedTypesBinder();
 					{
 						if (inputStream != null)
 						{
@@ -668,14 +683,14 @@ namespace Toolkit.FaxUtilities
 			return true;
 		}
 
-		private string NextTimeDate(string timeDate)
+		private string NextTimeDate(Hashtable faxLogHash, string timeDate)
 		{
 			long nextTime = Int64.Parse(timeDate);
 
-			if (m_deviceFaxLog != null)
+			if (faxLogHash != null)
 			{
 				nextTime *= 1000;
-				while(m_deviceFaxLog.Contains(nextTime.ToString()))
+				while(faxLogHash.Contains(nextTime.ToString()))
 				{
 					nextTime++;
 				}
@@ -703,6 +718,7 @@ namespace Toolkit.FaxUtilities
 			PersistenceManager.SetObject(m_device.PortName, "faxLogPolling", pBoolean);
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public FaxLogEntry SetFaxLogEntryAsRead(string faxLogTimeDate)
 		{
 			FaxLogEntry entry = GetFaxLogEntry(faxLogTimeDate);

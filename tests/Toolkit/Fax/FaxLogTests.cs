@@ -85,5 +85,33 @@ namespace Tests.Toolkit.Fax
 			Assert.False(received.SentFaxFlag);
 			Assert.Equal("3", received.DeviceFaxLogID);
 		}
+
+		[Fact]
+		public void EntriesOfOneTimeAreAllKept()
+		{
+			ScriptedDevice.Pages["GET /ssi/FaxLog.xml"] = FaxLog(Entry(3, 2, "20240105120000", 1), Entry(4, 2, "20240105120000", 1), Entry(5, 2, "20240105120000", 1));
+
+			Assert.Equal(new string[] { "1", "3", "4", "5" }, _faxLog.GetFaxLog(true).Values.Cast<FaxLogEntry>().Select(e => e.DeviceFaxLogID).OrderBy(id => id));
+		}
+
+		[Fact]
+		public void AnEntryWaitsWhileTheDeviceLogCannotBeRead()
+		{
+			ScriptedDevice.Pages.Remove("GET /ssi/FaxLog.xml");
+			FaxLogProcessor faxLog = (FaxLogProcessor)new ClientDevice(_productDir, new DeviceInfo("M1", "M1 PCL", "Printer 1", "printer"))["FaxLogProcessor"];
+
+			Assert.Null(faxLog.AddFaxLogEntry(new FaxLogEntry("3", null, "faxPage.pdf", "Receive", null, 1, null, null, false, null, null, null, null, "printer")));
+		}
+
+		[Fact]
+		public void PollingChoiceOutlastsCleanUp()
+		{
+			_faxLog.SetFaxLogPollingState(true);
+			string folder = _faxLog.FaxLogFolder;
+			_faxLog.CleanUp();
+			Directory.Delete(folder, true);
+
+			Assert.True(((PersistedBoolean)PersistenceManager.GetObject("printer", "faxLogPolling")).BooleanValue);
+		}
 	}
 }

@@ -40,6 +40,16 @@ namespace Tests.Toolkit
 		}
 
 		[Fact]
+		public void ARequestRetriedAfterAnErrorReturnsTheBody()
+		{
+			ScriptedDevice.Once.Enqueue("HTTP/1.1 408 Request Timeout\r\nContent-Length: 0\r\n\r\n");
+			ProxyReturnValue answer = Get("/length");
+
+			Assert.Equal("OK", answer.GetErrorCode().ToString());
+			Assert.Equal("hello", Encoding.UTF8.GetString(answer.GetContent()));
+		}
+
+		[Fact]
 		public void HeadersAreFoundInTheTurkishCulture()
 		{
 			CultureInfo culture = Thread.CurrentThread.CurrentCulture;

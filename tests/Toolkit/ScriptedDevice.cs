@@ -10,12 +10,13 @@ namespace Tests.Toolkit
 	/// <summary>
 	/// A device link for the tests, loaded by MixedDeviceConnection by name: each request written
 	/// to a channel is kept, and the channel then answers with the scripted response for its
-	/// method and URL ("GET /x"), or a 404.
+	/// method and URL ("GET /x"), or a 404; a response put in Once answers the next request instead.
 	/// </summary>
 	public class ScriptedDevice : StreamInterface
 	{
 		public static readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
 		public static readonly List<string> Requests = new List<string>();
+		public static readonly Queue<string> Once = new Queue<string>();
 		private static readonly Dictionary<IntPtr, MemoryStream> s_channels = new Dictionary<IntPtr, MemoryStream>();
 		private static int s_lastHandle;
 
@@ -37,7 +38,9 @@ namespace Tests.Toolkit
 			Requests.Add(request);
 			string[] line = request.Split(' ');
 			string response;
-			if (!Pages.TryGetValue(line[0] + " " + line[1], out response))
+			if (Once.Count > 0)
+				response = Once.Dequeue();
+			else if (!Pages.TryGetValue(line[0] + " " + line[1], out response))
 				response = "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\n\r\n";
 			s_channels[handle] = new MemoryStream(Encoding.UTF8.GetBytes(response));
 			return 1;

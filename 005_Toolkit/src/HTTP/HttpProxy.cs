@@ -304,8 +304,8 @@ namespace Toolkit.HTTP
 				{
 					DebugOutput.WriteLine("-----> HttpProxy.ProcessRequest(): " + m_address + " ProxyException caught, re-trying: " + ex.GetProxyErrorCode(), 1);
 
-					SetReturnValue(response, ErrorCodesFromProxy.errOK);
 					response = HandleHttpRequest(connection, theRequest);
+					SetReturnValue(response, ErrorCodesFromProxy.errOK);
 				}
 				catch (ProxyException ex1)
 				{

@@ -81,6 +81,18 @@ namespace Tests.Toolkit
 		}
 
 		[Fact]
+		public void PaperTypesNotReadAreNotApplied()
+		{
+			ClientDevice device = PrinterWithout("PaperTypes", "BondPaperType");
+			_others[_others.Count - 1].Stop();
+			PaperTypeControl page = new PaperTypeControl(device);
+			Assert.NotNull(page.RetrieveError());
+
+			Click(page, "oovButton_Apply");
+			Assert.Null(page.RetrieveError());
+		}
+
+		[Fact]
 		public void PrintDensityIsAppliedAndReloaded()
 		{
 			PrintDensityControl page = new PrintDensityControl(_printer.Device);
@@ -207,6 +219,26 @@ namespace Tests.Toolkit
 			Assert.Equal("240", sleep.Text);
 			Assert.Equal("res_locDE", location.SelectedItem);
 			Assert.False(Asks(page.SwitchToNextPage));
+		}
+
+		/// <summary>
+		/// Without calibration data no print quality row shows, and Apply sends the optimise rows alone;
+		/// once the printer stops answering, a refresh reports it and Apply sends nothing.
+		/// </summary>
+		[Fact]
+		public void PrintQualityAppliesOnlyTheRowsItShows()
+		{
+			PrintQualityControl page = new PrintQualityControl(PrinterWithout("PrintQuality", "Calibration"));
+			PrinterServer server = _others[_others.Count - 1];
+			Field<ComboBox>(page, "comboBox_TransferBeltVoltageK").SelectedItem = "res_High";
+			Click(page, "btnApply");
+			Assert.Null(page.RetrieveError());
+			Assert.Contains("<TransferBeltVoltageK>1</TransferBeltVoltageK>", server.GetPage("PrintModes"));
+
+			server.Stop();
+			Assert.True(Answered(page.RefreshSettings));
+			Field<ComboBox>(page, "comboBox_TransferBeltVoltageK").SelectedItem = "res_Normal";
+			Assert.True(Answered(delegate { Click(page, "btnApply"); }));
 		}
 
 		/// <summary>A printer without a category takes its row off the page and the page shrinks by it.</summary>

@@ -169,7 +169,8 @@ namespace Toolkit.TeldeDex
 
 			DataGrid.HitTestInfo hit = dataFaxReceiveLog.HitTest( e.X, e.Y );
 
-			if( hit.Type != DataGrid.HitTestType.Cell )
+			// Only a click on the image link opens the fax, as only that column shows the hand.
+			if( hit.Type != DataGrid.HitTestType.Cell || hit.Column != 5 )
 				return;
 
 			// Grid column indexes follow the column style order: 0 is the date and 5 is the image

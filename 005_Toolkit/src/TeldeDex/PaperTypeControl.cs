@@ -591,7 +591,8 @@ namespace Toolkit.TeldeDex
 					this.RefreshSettings();
 				}
 			}
-			else
+			// Without loaded paper types no row was filled, so there is nothing to send.
+			else if(this._paperTypes != null)
 			{
 				#region Retrieve Paper Type Selection.
 

@@ -507,6 +507,7 @@ namespace Toolkit.TeldeDex
 			// This fetch overwrites whatever _error processQualityElements left, so callers
 			// checking _error afterwards see the print modes result.
 			this._printModes = (EWS.Xml.PrintModes)AppUtilities.GetDynamicObject(this._theDevice,"PrintModes",out _error);
+			this._OptimizeEnabled = false;
 			
 			// After a failed fetch nothing below runs: no row is removed, _OptimizeEnabled stays
 			// false, and Apply skips the print modes write.
@@ -2101,22 +2102,26 @@ namespace Toolkit.TeldeDex
 			string stepError;
 
 			#region Grayscale Printing
+			// The print quality rows are filled only when print quality and its calibration data
+			// were read; otherwise none of it is shown, and none of it is written.
+			bool qualityShown = this._printQuality != null && this._printQuality.Calibration != null;
 			int RETIndex = this.combobox_RET.SelectedIndex;
 			// Boolean lists are filled in "OffOn" order, so index 1 means On and is sent as 1.
 			// Index 0, and also -1 when nothing is selected, is sent as Off (0).
 			bool retEnable = RETIndex == 1 ? true : false;
-			this._printQuality.Ret =  (sbyte)(retEnable ? 1 : 0);
+			if( qualityShown)
+				this._printQuality.Ret =  (sbyte)(retEnable ? 1 : 0);
 
 			// Economode, resolution and density are written only when the device reported them, so
 			// the others go back exactly as they were read.
-			if( this._printQuality.EconomodeSpecified)
+			if( qualityShown && this._printQuality.EconomodeSpecified)
 				{
 					int EconoIndex = this.combobox_Economode.SelectedIndex;
 					bool Economode = EconoIndex == 1 ? true : false;					
 					this._printQuality.Economode =  (sbyte)(Economode ? 1 : 0);
 				}
 
-			if( this._printQuality.ResolutionSpecified)
+			if( qualityShown && this._printQuality.ResolutionSpecified)
 				{
 				object resolution = comboBox_Resolution.SelectedItem;
 				if ( this._ResolutionMapper.Contains( resolution ) )
@@ -2128,7 +2133,7 @@ namespace Toolkit.TeldeDex
 					}
 				}
 			
-			if( this._printQuality.BlackPrintDensitySpecified)
+			if( qualityShown && this._printQuality.BlackPrintDensitySpecified)
 				{
 					// The range list must hold plain integer text; for example, an item "3" is
 					// sent as 3. SByte.Parse throws FormatException for other text and
@@ -2139,11 +2144,12 @@ namespace Toolkit.TeldeDex
 			#endregion
 
 			// Set the dynamic information.
-			AppUtilities.SetDynamicXMLElements(_theDevice, _printQuality, true,out _error);
+			if( qualityShown)
+				AppUtilities.SetDynamicXMLElements(_theDevice, _printQuality, true,out _error);
 			
 			#region Color Calibration
 			// Make sure the device is Color Capable (PrintQuality.Calibration will be null if not)...
-			if( this._printQuality.Calibration != null)
+			if( qualityShown)
 				{
 					// Calibration values go to the device as name/value pairs after the
 					// PrintQuality write. The Calibration fields are updated too, so the held

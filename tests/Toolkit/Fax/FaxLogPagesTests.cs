@@ -84,19 +84,26 @@ namespace Tests.Toolkit.Fax
 
 			FaxReceiveLogControl receiveLog = _modules.Show(new FaxReceiveLogControl(_printer.Device, _modules.Modules));
 			DataGrid received = FaxModules.Find<DataGrid>(receiveLog, "dataFaxReceiveLog");
-			System.Drawing.Rectangle view = received.GetCellBounds(0, 5);
-			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(received,
-				new object[] { new MouseEventArgs(MouseButtons.Left, 1, view.X + view.Width / 2, view.Y + view.Height / 2, 0) });
+			// the date opens nothing, the link opens the fax
+			Assert.Null(Click(received, 0, fax));
+			Form viewer = Click(received, 5, fax);
+			Assert.NotNull(viewer);
+			viewer.Dispose();
+		}
 
-			// no viewer here: the toolbox shows the fax's address in its browser window
-			Form viewer = null;
+		/// <summary>Clicks a cell of the first row; no viewer here: the toolbox shows the fax's address in its browser window.</summary>
+		private static Form Click(DataGrid grid, int column, string fax)
+		{
+			System.Drawing.Rectangle cell = grid.GetCellBounds(0, column);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
+				new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+
 			foreach (Form form in Application.OpenForms)
 			{
 				if (form.Text == fax)
-					viewer = form;
+					return form;
 			}
-			Assert.NotNull(viewer);
-			viewer.Dispose();
+			return null;
 		}
 	}
 }

@@ -791,7 +791,8 @@ namespace Toolkit.AppTools
 
             try
             {
-                string value = (string)Registry.GetValue(key, name, defaultValue.ToString());
+                // A key that does not exist gives null: the default is used as for a missing value.
+                string value = (string)Registry.GetValue(key, name, defaultValue.ToString()) ?? defaultValue.ToString();
                 if (value.ToLower().Equals("true"))
                 {
                     outValue = true;

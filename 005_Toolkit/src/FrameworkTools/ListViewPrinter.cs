@@ -157,8 +157,9 @@ namespace Toolkit.FrameworkTools
         int subItemWidth = 0;
         Font headerFont = new Font("Arial", 10, FontStyle.Regular);
 
-        // Starts at _rowCount, so pass 0 for the first page. On later pages, reuse this instance
-        // or pass rowCount back so printing resumes where it stopped.
+        // Starts at _rowCount, so pass 0 for the first page. An instance draws on the page it was
+        // made for: each later page gets a new one with its own e and this one's rowCount, so
+        // printing resumes where it stopped.
         for (int intCounter = _rowCount; intCounter < _currentListView.Items.Count; intCounter++)
         {
             // Each row restarts at the list view's on-screen X, and the cells follow the on-screen

@@ -578,7 +578,7 @@ namespace Toolkit.FaxUtilities
 				FaxLogEntry localEntry = (FaxLogEntry) tempLocalFaxLog[entryKey];
 				short resultCode = Int16.Parse(localEntry.ResultCode);
 
-				if (resultCode == m_staticTree.FaxResultCodeSupport.Pending && !m_deviceFaxLog.ContainsKey(entryKey))
+				if (resultCode == m_staticTree.FaxResultCodeSupport.Pending && (m_deviceFaxLog == null || !m_deviceFaxLog.ContainsKey(entryKey)))
 					m_localFaxLog.Remove(entryKey);
 			}
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using Microsoft.Win32;
 using Toolkit.AppTools;
 using Toolkit.DeviceEnumeration;
 using Toolkit.FaxUtilities;
@@ -17,6 +18,7 @@ namespace Tests.Toolkit.Fax
 	{
 		private string _productDir = Path.Combine(Path.GetTempPath(), "faxlog-" + Guid.NewGuid());
 		private FaxLogProcessor _faxLog;
+		private const string ExternalLogKey = @"HKEY_CURRENT_USER\Software\ToolkitTests\FaxLog";
 
 		static string FaxLog(params string[] entries)
 		{
@@ -33,7 +35,8 @@ namespace Tests.Toolkit.Fax
 		{
 			Directory.CreateDirectory(_productDir);
 			File.WriteAllText(Path.Combine(_productDir, "M1.xml"),
-				"<DeviceMap><ConstructList><ValueList><Value name=\"supportsFax\" type=\"bool\">true</Value></ValueList><ObjectList>" +
+				"<DeviceMap><ConstructList><ValueList><Value name=\"supportsFax\" type=\"bool\">true</Value>" +
+				"<Value name=\"faxLocalFaxLogPathREG\">" + ExternalLogKey + "</Value><Value name=\"faxLocalStorageLocationREG\">" + ExternalLogKey + "</Value></ValueList><ObjectList>" +
 				"<Object name=\"DeviceConnection\" assembly=\"Toolkit\" content=\"Toolkit.Streams.MixedDeviceConnection\">" +
 				"<Parameter>printer</Parameter><Parameter>Tests</Parameter><Parameter>Tests.Toolkit.ScriptedDevice</Parameter></Object>" +
 				"<Object name=\"DynamicDeviceXML\" assembly=\"Toolkit\" content=\"Toolkit.XML.DynamicData\"><UseObject>ThisDevice</UseObject></Object>" +
@@ -101,6 +104,24 @@ namespace Tests.Toolkit.Fax
 			FaxLogProcessor faxLog = (FaxLogProcessor)new ClientDevice(_productDir, new DeviceInfo("M1", "M1 PCL", "Printer 1", "printer"))["FaxLogProcessor"];
 
 			Assert.Null(faxLog.AddFaxLogEntry(new FaxLogEntry("3", null, "faxPage.pdf", "Receive", null, 1, null, null, false, null, null, null, null, "printer")));
+		}
+
+		[Fact]
+		public void AnotherProgramsPendingFaxIsKeptWhileTheDeviceLogCannotBeRead()
+		{
+			File.WriteAllText(Path.Combine(_productDir, "FaxLog.xml"), "<FaxLog>" + Entry(7, 2, "20240107120000", 20) + "</FaxLog>");
+			Registry.SetValue(ExternalLogKey, "StorageLocation", _productDir + Path.DirectorySeparatorChar);
+			try
+			{
+				ScriptedDevice.Pages.Remove("GET /ssi/FaxLog.xml");
+				FaxLogProcessor faxLog = (FaxLogProcessor)new ClientDevice(_productDir, new DeviceInfo("M1", "M1 PCL", "Printer 1", "printer"))["FaxLogProcessor"];
+
+				Assert.Equal("7", ((FaxLogEntry)faxLog.GetFaxLog(true)["20240107120000"]).DeviceFaxLogID);
+			}
+			finally
+			{
+				Registry.CurrentUser.DeleteSubKeyTree(@"Software\ToolkitTests\FaxLog");
+			}
 		}
 
 		[Fact]

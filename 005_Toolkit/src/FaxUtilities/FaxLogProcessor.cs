@@ -686,14 +686,10 @@ namespace Toolkit.FaxUtilities
 		private string NextTimeDate(Hashtable faxLogHash, string timeDate)
 		{
 			long nextTime = Int64.Parse(timeDate);
-
-			if (faxLogHash != null)
+			nextTime *= 1000;
+			while(faxLogHash.Contains(nextTime.ToString()))
 			{
-				nextTime *= 1000;
-				while(faxLogHash.Contains(nextTime.ToString()))
-				{
-					nextTime++;
-				}
+				nextTime++;
 			}
 			return nextTime.ToString();
 		}
